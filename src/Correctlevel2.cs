@@ -1,0 +1,451 @@
+using UnityEngine;
+using MadLevelManager;
+
+[System.Serializable]
+public class Correctlevel2 : MonoBehaviour
+{
+	public Texture2D Next;
+	public Texture2D Again;
+	public Texture2D Back;
+	
+    public AudioClip win;
+    public AudioClip Lose;
+
+    public int star1 = 0;
+
+    public int x;
+
+    public AudioClip correctsound;
+    public AudioClip uncorrectsound;
+
+    private bool a2 = false;
+    private bool a7 = false;
+    private bool b6 = false;
+    private bool b4 = false;
+
+    private bool c1 = false;
+    private bool c2 = false;
+    private bool c3 = false;
+
+    public bool correct1 = false;
+    public bool correct2 = false;
+    public bool correct3 = false;
+    public bool correct4 = false;
+
+    public bool uncorrect10 = false;
+    public bool uncorrect20 = false;
+    public bool uncorrect30 = false;
+
+    public bool flag1 = false;
+    public bool flag2 = false;
+
+    public bool succes = false;
+    public bool GO = false;
+
+    public Texture2D succesP;
+
+    public Texture2D GameOver;
+
+    public Texture textureToDisplay;
+    public Texture2D uncorrect2;
+
+    public int a;
+
+    public int t; 
+
+    public int v1 = 0;
+    public int v2 = 0;
+    public int v3 = 0;
+    public int v4 = 0;
+    public int v5 = 0;
+    public int v6 = 0;
+    public int v7 = 0;
+    public int v8 = 0;
+
+    public int vs1; 
+    public int vs2; 
+
+    public virtual void Start()
+    {
+        
+        Time.timeScale = 1;
+    }
+
+    public virtual void OnTriggerEnter(Collider collision)
+    {
+
+        // Entering any bay that is never part of the sequence is a mistake. The first entry only
+        // sets uncorrect10; uncorrect20 also needs flag1, which is set once the car has left a
+        // wrong bay, so staying inside one bay or re-entering it before leaving counts only once.
+        if (collision.gameObject.name == "parkingareaa1" || collision.gameObject.name == "parkingareaa2" || collision.gameObject.name == "parkingareaa4" || collision.gameObject.name == "parkingareaa7" || collision.gameObject.name == "parkingareaa6" || collision.gameObject.name == "parkingareaa9" || collision.gameObject.name == "parkingareaa8" || collision.gameObject.name == "parkingareab1" || collision.gameObject.name == "parkingareab2" || collision.gameObject.name == "parkingareab3" || collision.gameObject.name == "parkingareab4" || collision.gameObject.name == "parkingareab5" || collision.gameObject.name == "parkingareab6" || collision.gameObject.name == "parkingareab9" || collision.gameObject.name == "parkingareab8")
+        {
+            uncorrect10 = true;
+
+            if (uncorrect10 == true && flag1 == true)
+                uncorrect20 = true;
+
+            // The third mistake needs flag2, which OnTriggerExit sets only after uncorrect20 is
+            // already true. Hitting this point ends the game through GO.
+            if (uncorrect10 == true && uncorrect20 == true && flag2 == true)
+            {
+                uncorrect30 = true;
+                GO = true;
+
+            }
+        }
+
+
+        // First bay in the order. a2 makes it count once, and c1 unlocks the second bay.
+        if (collision.gameObject.name == "parkingareaa3" && a2 == false)
+        {
+            correct1 = true;
+            x = x + 1;
+            a2 = true;
+            c1 = true;         
+        }
+
+        // Entering this bay before the first one is done counts as a mistake, the same way as a
+        // wrong bay.
+        if (collision.gameObject.name == "parkingareab7")
+        {
+            if (c1 == false)
+            {
+
+                uncorrect10 = true;
+
+                if (uncorrect10 == true && flag1 == true)
+                    uncorrect20 = true;
+
+                if (uncorrect10 == true && uncorrect20 == true && flag2 == true)
+                {
+                    uncorrect30 = true;
+                    GO = true;
+
+                }
+
+            }
+
+            // Second bay, counted once through a7. c2 unlocks the third bay.
+            if (c1 == true && a7 == false)
+            {
+                correct2 = true;
+
+                x = x + 1;
+                a7 = true;
+
+                c2 = true;
+                
+            }
+
+          
+        }
+
+        // Entering this bay before the second one counts as a mistake. Once c2 is set, it becomes
+        // the third correct bay, guarded by b4.
+        if (collision.gameObject.name == "parkingareaa5")
+        {
+            if (c2 == false)
+            {
+
+                uncorrect10 = true;
+
+                if (uncorrect10 == true && flag1 == true)
+                    uncorrect20 = true;
+
+                if (uncorrect10 == true && uncorrect20 == true && flag2 == true)
+                {
+                    uncorrect30 = true;
+                    GO = true;
+
+                }
+            }
+
+            if (c2 == true && b4 == false)
+            {
+                correct3 = true;
+
+                x = x + 1;
+                b4 = true;
+
+                c3 = true;
+
+            }
+        }
+
+
+        // The final spot wins only after all three bays are done. Reaching it earlier does
+        // nothing.
+        if (collision.gameObject.name == "LastPark" && correct3 == true)
+        {
+            succes = true;    
+        }
+
+
+
+
+    }
+
+    /// <summary>
+    /// Leaving a wrong bay, or an early sequence bay, arms the next mistake level. Example: enter
+    /// a1 (mistake 1), exit (flag1), enter a2 (mistake 2), exit (flag2), enter a4 (mistake 3, game
+    /// over).
+    /// </summary>
+    public virtual void OnTriggerExit(Collider collision)
+    {
+         if (collision.gameObject.name == "parkingareaa1" || collision.gameObject.name == "parkingareaa2" || collision.gameObject.name == "parkingareaa4" || collision.gameObject.name == "parkingareaa7" || collision.gameObject.name == "parkingareaa6" || collision.gameObject.name == "parkingareaa9" || collision.gameObject.name == "parkingareaa8" || collision.gameObject.name == "parkingareab1" || collision.gameObject.name == "parkingareab2" || collision.gameObject.name == "parkingareab3" || collision.gameObject.name == "parkingareab4" || collision.gameObject.name == "parkingareab5" || collision.gameObject.name == "parkingareab6" || collision.gameObject.name == "parkingareab9" || collision.gameObject.name == "parkingareab8")
+         {
+             flag1 = true;
+
+             if (uncorrect20 == true)
+                 flag2 = true;
+
+         }
+
+         if (collision.gameObject.name == "parkingareab7" || collision.gameObject.name == "parkingareaa5")
+         {
+             flag1 = true;
+
+             if (uncorrect20 == true)
+                 flag2 = true;
+
+         }
+        
+
+    }
+
+    /// <summary>
+    /// OnGUI can run several times per frame. The v counters make each sound and each star1
+    /// increment happen once, while the marks are drawn again on every call.
+    /// </summary>
+    public virtual void OnGUI()
+    {
+        var y = true;
+
+        if (correct1 == y)    {
+
+            GUI.Label(new Rect(Screen.width * 0, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
+
+            if (v2 < 1)   {
+
+                audio.PlayOneShot(correctsound);
+
+                v2++;
+
+            }
+
+        }
+
+        if (correct2 == y)       {
+
+            GUI.Label(new Rect(Screen.width * 0.05f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
+
+            if (v3 < 1)    {
+
+                audio.PlayOneShot(correctsound);
+
+                v3++;
+
+            }
+
+        }
+
+        if (correct3 == y)      {
+
+            GUI.Label(new Rect(Screen.width * 0.1f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
+
+            if (v4 < 1)  {
+
+                audio.PlayOneShot(correctsound);
+
+                v4++;
+
+            }
+        }
+
+        if (correct4 == y) {
+
+
+
+        }
+
+        if (uncorrect10 == y)
+        {
+
+            // Each mistake mark sits at a fixed slot to the right of the correct marks: 0.2, 0.25
+            // and 0.3 of the screen width.
+            GUI.Label(new Rect(Screen.width * 0.2f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
+
+            if (v6 < 1)
+            {
+                // star1 counts mistakes. It reaches its count through OnGUI rather than in the
+                // trigger code, so it trails the trigger by at least one GUI pass.
+                star1++;
+
+                audio.PlayOneShot(uncorrectsound);
+
+                v6++;
+
+            }
+
+        }
+
+        
+
+        if(uncorrect20 == y)   {
+
+            GUI.Label(new Rect(Screen.width * 0.25f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
+
+            if (v7 < 1)   {
+
+                star1++;
+
+                audio.PlayOneShot(uncorrectsound);
+
+                v7++;
+
+            }
+
+        }
+
+
+
+
+        if (uncorrect30 == y)  {
+
+            GUI.Label(new Rect(Screen.width * 0.3f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
+
+            if (v8 < 1)    {
+
+                star1++;
+
+                audio.PlayOneShot(uncorrectsound);
+
+                v8++;
+
+            }
+
+        }
+
+
+        if (GO == y)
+        {
+            SoundLose();
+
+            // Pausing time stops physics, so no further triggers fire while the menu is shown.
+            // Start sets the scale back to 1 after a reload.
+            Time.timeScale = 0;
+
+            GUI.DrawTexture(new Rect(Screen.width / 8, Screen.height / 5, Screen.width / 1.2f, Screen.height / 3), GameOver);
+
+            GUI.DrawTexture(new Rect(Screen.width / 1.5f, Screen.height / 1.9f, Screen.width / 6, Screen.height / 6), Again);
+            GUI.DrawTexture(new Rect(Screen.width / 3.6f, Screen.height / 2, Screen.width / 2.2f, Screen.height / 4), Back);
+
+            // Clear backgrounds make the empty-label buttons invisible, so the textures drawn at
+            // the same rectangles act as the buttons.
+            GUI.backgroundColor = Color.clear;
+
+            if (GUI.Button(new Rect(Screen.width / 1.5f, Screen.height / 1.9f, Screen.width / 6, Screen.height / 6), ""))
+					MadLevelManager.MadLevel.ReloadCurrent();
+
+            if (GUI.Button(new Rect(Screen.width / 3.6f, Screen.height / 2, Screen.width / 2.2f, Screen.height / 4), ""))
+					MadLevelManager.MadLevel.LoadLevelByName("Main Menu");
+        }
+
+        if (succes == y)
+        {
+            Soundwin();
+
+            Time.timeScale = 0;
+
+            GUI.DrawTexture(new Rect(Screen.width / 8, Screen.height / 5, Screen.width / 1.2f, Screen.height / 3), succesP);
+
+            GUI.DrawTexture(new Rect(Screen.width / 3.3f, Screen.height / 2, Screen.width / 5, Screen.height / 5), Again);
+            GUI.DrawTexture(new Rect(Screen.width / 1.7f, Screen.height / 2.2f, Screen.width / 3, Screen.height / 3), Next);
+
+            GUI.backgroundColor = Color.clear;
+
+            if (GUI.Button(new Rect(Screen.width / 1.7f, Screen.height / 2.2f, Screen.width / 3, Screen.height / 3), ""))
+					MadLevelManager.MadLevel.LoadLevelByName("Level Select Menu");
+
+            if (GUI.Button(new Rect(Screen.width / 3.3f, Screen.height / 2, Screen.width / 5, Screen.height / 5), ""))
+					MadLevelManager.MadLevel.ReloadCurrent();
+        }
+
+
+
+
+    }
+
+    /// <summary>
+    /// Sets the stars for the current level: 0 mistakes gives three stars, 1 gives two, 2 gives
+    /// one. Any other count writes nothing, not even completion.
+    /// </summary>
+    public virtual void Star()
+    {
+
+		if(star1 == 0)	{
+		MadLevelProfile.SetLevelBoolean(MadLevel.currentLevelName, "star_3", true);
+		MadLevelProfile.SetLevelBoolean(MadLevel.currentLevelName, "star_2", true);
+		MadLevelProfile.SetLevelBoolean(MadLevel.currentLevelName, "star_1", true);
+		MadLevelProfile.SetCompleted(MadLevel.currentLevelName, true);
+		}else if(star1 == 1)	{
+		MadLevelProfile.SetLevelBoolean(MadLevel.currentLevelName, "star_2", true);
+		MadLevelProfile.SetLevelBoolean(MadLevel.currentLevelName, "star_1", true);
+		MadLevelProfile.SetCompleted(MadLevel.currentLevelName, true);
+		}else if(star1 == 2)	{
+		MadLevelProfile.SetLevelBoolean(MadLevel.currentLevelName, "star_1", true);
+		MadLevelProfile.SetCompleted(MadLevel.currentLevelName, true);
+		}
+
+    }
+
+    public virtual void Update()
+    {
+
+        var y = true;
+
+        // Star runs every frame while succes is set. It writes the same values each time.
+        if (succes == y)
+            Star();
+
+
+        // After a third mistake, the mistake count is forced back to 0.
+        if (uncorrect30 == y)
+            star1 = 0;
+
+
+    }
+
+    /// <summary>
+    /// vs1 makes the win sound play once, even though OnGUI calls this repeatedly.
+    /// </summary>
+    public virtual void Soundwin()
+    {
+
+        if ( vs1 < 1)      {
+
+            audio.PlayOneShot(win);
+
+            vs1++;
+
+        }
+
+    }
+
+    /// <summary>
+    /// vs2 makes the lose sound play once, even though OnGUI calls this repeatedly.
+    /// </summary>
+    public virtual void SoundLose()
+    {
+
+        if ( vs2 < 1)     {
+
+            audio.PlayOneShot(Lose);
+
+            vs2++;
+
+        }
+
+
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the ad plug-in's banner: keeps what Initialize was given and shows no ad.
+public static class AdBannerObserver
+{
+    public static string publisherId;
+    public static string testDevice;
+    public static float refreshRate;
+
+    public static void Initialize(string publisherId, string testDevice, float refreshRate)
+    {
+        AdBannerObserver.publisherId = publisherId;
+        AdBannerObserver.testDevice = testDevice;
+        AdBannerObserver.refreshRate = refreshRate;
+    }
+}

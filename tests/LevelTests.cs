@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using MadLevelManager;
+using UnityEngine;
+using Xunit;
+
+public class LevelTests
+{
+    static LevelTests()
+    {
+        Host.AddLevel("Level Select Menu", () => { });
+        Host.AddLevel("Main Menu", () => { });
+    }
+
+    static void ClickNext()
+    {
+        Play.Click(Screen.width / 1.7f, Screen.height / 2.2f, Screen.width / 3, Screen.height / 3);
+    }
+
+    [Theory]
+    [InlineData(typeof(Correctlevel1), "Level 1", "b8 a6")]
+    [InlineData(typeof(Correctlevel2), "Level 2", "a3 b7 a5")]
+    [InlineData(typeof(Correctlevel3), "Level 3", "b6 b2 a9")]
+    [InlineData(typeof(Correctlevel4), "Level 4", "a6 a2 b3")]
+    [InlineData(typeof(Correctlevel5), "Level 5", "a4 a7 b4 a2")]
+    [InlineData(typeof(Correctlevel6), "Level 6", "b7 a3 a8 b3")]
+    [InlineData(typeof(Correctlevel7), "Level 7", "b3 b8 a1 a9")]
+    [InlineData(typeof(Correctlevel8), "Level 8", "b6 a1 a4 b3")]
+    [InlineData(typeof(Correctlevel9), "Level 9", "b1 a6 b6 a9 b4")]
+    [InlineData(typeof(Corretlevel11), "Level 11", "a7 a1 b7 b4 a4")]
+    public void Each_level_is_won_by_its_route_with_three_stars(Type referee, string level, string route)
+    {
+        GameObject car = null;
+        Play.Level(level, () => car = Play.Car(referee));
+        var bays = route.Split(' ').Select(b => "parkingarea" + b).ToArray();
+        for (var i = 0; i < bays.Length; i++)
+        {
+            Play.Enter(car, bays[i]);
+            Assert.Equal(i + 1, Play.Count("textureToDisplay"));
+            Play.Leave(car, bays[i]);
+        }
+        Assert.Equal(bays.Length, Play.Played(car, "correctsound"));
+        Assert.False(Play.Shows("uncorrect2"));
+
+        Play.Enter(car, "LastPark");
+        Play.Wait(1);
+        Assert.True(Play.Shows("succesP"));
+        Assert.Equal(1, Play.Played(car, "win"));
+        Assert.Equal(0, Time.timeScale);
+        Assert.Equal(new[] { "star_1", "star_2", "star_3" }, Play.Stars(level));
+        Assert.True(MadLevelProfile.IsCompleted(level));
+
+        ClickNext();
+        Assert.Equal("Level Select Menu", MadLevel.currentLevelName);
+    }
+}

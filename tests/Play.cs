@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using MadLevelManager;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in keeps one scene, one clock and one profile for the run.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// The host's part for the tests: levels built in code, triggers sent to the car, frames and clicks.
+static class Play
+{
+    public const float Frame = 0.25f;
+
+    // Registers the level, loads it through the level manager and runs its first frame.
+    public static void Level(string name, Action build)
+    {
+        Time.timeScale = 1;
+        Host.AddLevel(name, build);
+        MadLevel.LoadLevelByName(name);
+        Host.Frame(Frame);
+    }
+
+    // A car carrying a referee of type T, with blank art and an audio source.
+    public static GameObject Car<T>(out T referee) where T : MonoBehaviour, new()
+    {
+        var car = new GameObject("Car");
+        car.AddComponent<AudioSource>();
+        referee = Host.Placeholders(car.AddComponent<T>());
+        return car;
+    }
+
+    public static GameObject Car(Type referee)
+    {
+        var car = new GameObject("Car");
+        car.AddComponent<AudioSource>();
+        var add = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(referee);
+        Host.Placeholders((Component)add.Invoke(car, null));
+        return car;
+    }
+
+    public static void Enter(GameObject car, string bay)
+    {
+        car.SendMessage("OnTriggerEnter", Bay(bay));
+        Host.Frame(Frame);
+    }
+
+    public static void Leave(GameObject car, string bay)
+    {
+        car.SendMessage("OnTriggerExit", Bay(bay));
+        Host.Frame(Frame);
+    }
+
+    // Enters and leaves each bay of the route in turn.
+    public static void Drive(GameObject car, params string[] bays)
+    {
+        foreach (var bay in bays)
+        {
+            Enter(car, bay);
+            Leave(car, bay);
+        }
+    }
+
+    static Collider Bay(string name)
+    {
+        var bay = GameObject.Find(name) ?? new GameObject(name);
+        return bay.GetComponent<Collider>() ?? bay.AddComponent<Collider>();
+    }
+
+    // Runs a frame with a click at the centre of the rect.
+    public static void Click(float x, float y, float width, float height)
+    {
+        Host.Frame(Frame, new Rect(x, y, width, height).center);
+    }
+
+    public static void Wait(float seconds, float dt = Frame)
+    {
+        for (var t = 0f; t < seconds; t += dt) Host.Frame(dt);
+    }
+
+    public static bool Shows(string art)
+    {
+        return GUI.drawn.Any(t => t != null && t.name == art);
+    }
+
+    public static int Count(string art)
+    {
+        return GUI.drawn.Count(t => t != null && t.name == art);
+    }
+
+    public static int Played(GameObject obj, string clip)
+    {
+        return obj.GetComponent<AudioSource>().played.Count(c => c.name == clip);
+    }
+
+    public static string[] Stars(string level)
+    {
+        return new[] { "star_1", "star_2", "star_3" }.Where(s => MadLevelProfile.GetLevelBoolean(level, s)).ToArray();
+    }
+}

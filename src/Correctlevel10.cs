@@ -334,7 +334,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width / 3.6f,Screen.height / 2,Screen.width / 2.2f , Screen.height / 4), "")){
 				// Scene names are passed as literal strings and must match the level configuration
 				// exactly, including spaces.
-				MadLevelManager.MadLevel.LoadLevelByName("Main");
+				MadLevelManager.MadLevel.LoadLevelByName("Main Menu");
 			}
 		}
 		
@@ -350,8 +350,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 				GUI.DrawTexture(new Rect(Screen.width / 1.7f, Screen.height / 2.2f, Screen.width / 3, Screen.height / 3), Next);
 				GUI.backgroundColor = Color.clear;
 				if(GUI.Button(new Rect(Screen.width / 1.7f, Screen.height / 2.2f, Screen.width / 3, Screen.height / 3), "")){
-					// The trailing space is part of the name that is looked up.
-					MadLevelManager.MadLevel.LoadLevelByName("Level Select ");
+					MadLevelManager.MadLevel.LoadLevelByName("Level Select Menu");
 				}
 				if(GUI.Button(new Rect(Screen.width / 3.3f, Screen.height / 2, Screen.width / 5 ,Screen.height / 5), "")){
 					MadLevelManager.MadLevel.ReloadCurrent();

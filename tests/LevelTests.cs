@@ -27,6 +27,7 @@ public class LevelTests
     [InlineData(typeof(Correctlevel7), "Level 7", "b3 b8 a1 a9")]
     [InlineData(typeof(Correctlevel8), "Level 8", "b6 a1 a4 b3")]
     [InlineData(typeof(Correctlevel9), "Level 9", "b1 a6 b6 a9 b4")]
+    [InlineData(typeof(Correctlevel10), "Level 10", "b9 b6 b7 b2 b3")]
     [InlineData(typeof(Corretlevel11), "Level 11", "a7 a1 b7 b4 a4")]
     public void Each_level_is_won_by_its_route_with_three_stars(Type referee, string level, string route)
     {
@@ -52,5 +53,33 @@ public class LevelTests
 
         ClickNext();
         Assert.Equal("Level Select Menu", MadLevel.currentLevelName);
+    }
+
+    // An early route bay is a mistake; a mistake counts again only after the car has left a bay;
+    // the third is game over, and Back loads the main menu.
+    [Fact]
+    public void Third_mistake_after_leaving_bays_is_game_over()
+    {
+        GameObject car = null;
+        Play.Level("Mistakes", () => car = Play.Car(typeof(Correctlevel10)));
+        Play.Enter(car, "parkingareab6");
+        Assert.Equal(1, Play.Count("uncorrect2"));
+        Play.Enter(car, "parkingareaa1");
+        Assert.Equal(1, Play.Count("uncorrect2"));
+        Play.Leave(car, "parkingareaa1");
+        Play.Enter(car, "parkingareaa2");
+        Assert.Equal(2, Play.Count("uncorrect2"));
+        Assert.False(Play.Shows("GameOver"));
+        Play.Leave(car, "parkingareaa2");
+        Play.Enter(car, "parkingareaa3");
+        Play.Wait(1);
+        Assert.Equal(3, Play.Count("uncorrect2"));
+        Assert.Equal(3, Play.Played(car, "uncorrectsound"));
+        Assert.Equal(1, Play.Played(car, "Lose"));
+        Assert.True(Play.Shows("GameOver"));
+        Assert.Equal(0, Time.timeScale);
+
+        Play.Click(Screen.width / 3.6f, Screen.height / 2, Screen.width / 2.2f, Screen.height / 4);
+        Assert.Equal("Main Menu", MadLevel.currentLevelName);
     }
 }

@@ -6,12 +6,6 @@ using Xunit;
 
 public class LevelTests
 {
-    static LevelTests()
-    {
-        Host.AddLevel("Level Select Menu", () => { });
-        Host.AddLevel("Main Menu", () => { });
-    }
-
     static void ClickNext()
     {
         Play.Click(Screen.width / 1.7f, Screen.height / 2.2f, Screen.width / 3, Screen.height / 3);
@@ -81,5 +75,64 @@ public class LevelTests
 
         Play.Click(Screen.width / 3.6f, Screen.height / 2, Screen.width / 2.2f, Screen.height / 4);
         Assert.Equal("Main Menu", MadLevel.currentLevelName);
+    }
+
+    [Fact]
+    public void Tutorial_ticks_a3_and_b7_then_LastPark_wins()
+    {
+        GameObject car = null;
+        Play.Level("Tutorial", () => car = Play.Car(typeof(CorrectTutorial)));
+        Play.Drive(car, "parkingareaa3", "parkingareab7");
+        Assert.Equal(2, Play.Count("textureToDisplay"));
+        Assert.Equal(2, Play.Played(car, "correctsound"));
+        Play.Enter(car, "LastPark");
+        Play.Wait(1);
+        Assert.True(Play.Shows("succesP"));
+        Assert.Equal(1, Play.Played(car, "win"));
+        Assert.Equal(new[] { "star_1", "star_2", "star_3" }, Play.Stars("Tutorial"));
+        Assert.True(MadLevelProfile.IsCompleted("Tutorial"));
+
+        Play.Click(Screen.width / 3.3f, Screen.height / 2, Screen.width / 2.2f, Screen.height / 4);
+        Assert.Equal("Level Select Menu", MadLevel.currentLevelName);
+    }
+
+    [Theory]
+    [InlineData("One mistake", "a1", new[] { "star_1", "star_2" })]
+    [InlineData("Two mistakes", "a1 a2", new[] { "star_1" })]
+    public void Mistakes_cost_stars_but_not_completion(string level, string wrong, string[] stars)
+    {
+        GameObject car = null;
+        Play.Level(level, () => car = Play.Car(typeof(Correctlevel1)));
+        Play.Drive(car, wrong.Split(' ').Select(b => "parkingarea" + b).ToArray());
+        Play.Drive(car, "parkingareab8", "parkingareaa6");
+        Play.Enter(car, "LastPark");
+        Assert.True(Play.Shows("succesP"));
+        Assert.Equal(stars, Play.Stars(level));
+        Assert.True(MadLevelProfile.IsCompleted(level));
+    }
+
+    // Again on the win screen reloads the level: a new referee and timer, time running again.
+    [Fact]
+    public void Again_reloads_the_level_afresh()
+    {
+        GameObject car = null;
+        Play.Level("Again", () =>
+        {
+            car = Play.Car(typeof(Correctlevel1));
+            new GameObject("Timer").AddComponent<GUIText>().gameObject.AddComponent<d>();
+        });
+        Play.Wait(10);
+        Play.Drive(car, "parkingareab8", "parkingareaa6");
+        Play.Enter(car, "LastPark");
+        var won = car;
+
+        Play.Click(Screen.width / 3.3f, Screen.height / 2, Screen.width / 5, Screen.height / 5);
+        Play.Wait(1);
+        Assert.Equal("Again", MadLevel.currentLevelName);
+        Assert.NotSame(won, car);
+        Assert.Equal(1, Time.timeScale);
+        Assert.False(Play.Shows("succesP"));
+        Assert.Equal(0, Play.Count("textureToDisplay"));
+        Assert.Equal("2:59", GameObject.Find("Timer").GetComponent<GUIText>().text);
     }
 }

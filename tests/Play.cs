@@ -12,6 +12,13 @@ static class Play
 {
     public const float Frame = 0.25f;
 
+    // The menus that the end screens load; a test of a menu registers it again with its objects.
+    static Play()
+    {
+        Host.AddLevel("Level Select Menu", () => { });
+        Host.AddLevel("Main Menu", () => { });
+    }
+
     // Registers the level, loads it through the level manager and runs its first frame.
     public static void Level(string name, Action build)
     {
@@ -76,6 +83,15 @@ static class Play
     public static void Wait(float seconds, float dt = Frame)
     {
         for (var t = 0f; t < seconds; t += dt) Host.Frame(dt);
+    }
+
+    // The object is still there after the wait, and gone one frame later.
+    public static void GoneAfter(float seconds, string name)
+    {
+        Wait(seconds);
+        Assert.NotNull(GameObject.Find(name));
+        Host.Frame(Frame);
+        Assert.Null(GameObject.Find(name));
     }
 
     public static bool Shows(string art)

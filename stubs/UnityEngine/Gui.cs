@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's screen, touch input and immediate-mode GUI: nothing is drawn.
 // DrawTexture, Label and Box keep the textures of the last OnGUI pass in GUI.drawn; GUI.Button is
-// true when the host's click of the frame lies in its rect; GUITexture.HitTest checks its pixelInset.
+// true when the host's click of the frame lies in its rect (the first such button takes it);
+// GUITexture.HitTest checks its pixelInset.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -60,9 +61,12 @@ namespace UnityEngine
             drawn.Add(image);
         }
 
+        // The first button that holds the click takes it: the later ones in the frame do not see it.
         public static bool Button(Rect position, string text)
         {
-            return click.HasValue && position.Contains(click.Value);
+            if (!click.HasValue || !position.Contains(click.Value)) return false;
+            click = null;
+            return true;
         }
     }
 

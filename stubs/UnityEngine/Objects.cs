@@ -67,7 +67,6 @@ namespace UnityEngine
         public Renderer renderer { get { return gameObject.GetComponent<Renderer>(); } }
         public Rigidbody rigidbody { get { return gameObject.GetComponent<Rigidbody>(); } }
         public GUIText guiText { get { return gameObject.GetComponent<GUIText>(); } }
-        public GUITexture guiTexture { get { return gameObject.GetComponent<GUITexture>(); } }
     }
 
     public class MonoBehaviour : Component

@@ -28,21 +28,19 @@ static class Play
         Host.Frame(Frame);
     }
 
-    // A car carrying a referee of type T, with blank art and an audio source.
-    public static GameObject Car<T>(out T referee) where T : MonoBehaviour, new()
+    // Adds a component of the given type with blank art.
+    public static void Add(GameObject obj, Type type)
     {
-        var car = new GameObject("Car");
-        car.AddComponent<AudioSource>();
-        referee = Host.Placeholders(car.AddComponent<T>());
-        return car;
+        var add = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type);
+        Host.Placeholders((Component)add.Invoke(obj, null));
     }
 
+    // A car carrying the referee and an audio source.
     public static GameObject Car(Type referee)
     {
         var car = new GameObject("Car");
         car.AddComponent<AudioSource>();
-        var add = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(referee);
-        Host.Placeholders((Component)add.Invoke(car, null));
+        Add(car, referee);
         return car;
     }
 

@@ -17,8 +17,7 @@ public class TimerTests
         {
             var clock = new GameObject("Timer");
             text = clock.AddComponent<GUIText>();
-            var add = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(timer);
-            Host.Placeholders((Component)add.Invoke(clock, null));
+            Play.Add(clock, timer);
         });
         Host.Frame(seconds - Play.Frame - 65.5f);
         Assert.Equal("1:05", text.text);

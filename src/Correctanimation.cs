@@ -133,8 +133,9 @@ public new void   OnTriggerEnter ( Collider collision  ){
 		
 		 
  public new void   OnTriggerExit ( Collider collision  ){
-				 // Leaving any bay arms the next cross level. This is why the crosses advance only
-				 // after the car exits, not on repeated triggers during a single entry.
+				 // Leaving a wrong bay, or a route bay after a cross, arms the next cross level. This
+				 // is why the crosses advance only after the car exits, not on repeated triggers
+				 // during a single entry.
 				 if(collision.gameObject.name == "parkingareaa1" || collision.gameObject.name == "parkingareaa2" 
 					|| collision.gameObject.name == "parkingareaa4" || collision.gameObject.name == "parkingareaa6"
 					|| collision.gameObject.name == "parkingareaa8" ){
@@ -146,7 +147,8 @@ public new void   OnTriggerEnter ( Collider collision  ){
 			 else if(collision.gameObject.name == "parkingareaa7" || collision.gameObject.name == "parkingareaa5" 
 					|| collision.gameObject.name == "parkingareaa9"
 					 ){
-				    flag1 = true;
+				    if(uncorrect10 == true)
+						flag1 = true;
 				    if(uncorrect20 == true)
 							flag2 = true;
 				                 

@@ -148,10 +148,10 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 				flag2 = true;
 			}
 		}
-			if(collision.gameObject.name == "parkingareaa6")
+			if(collision.gameObject.name == "parkingareaa6" && uncorrect10 == true)
 		{
-			// This also runs after a6 was entered in the right order, so leaving a6 arms the next
-			// mistake step as well.
+			// Leaving a6 arms the next mistake step only once a mistake has been made, so a6
+			// entered in the right order arms nothing.
 			flag1 = true;
 			if (uncorrect20 == true)
 			{

@@ -217,9 +217,8 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 				flag2 = true;
 			}
 		}
-			// Leaving a route bay also arms the next mistake step, whether the entry was right or
-			// wrong.
-			if(collision.gameObject.name == "parkingareab6" || collision.gameObject.name == "parkingareab7" || collision.gameObject.name == "parkingareab2" || collision.gameObject.name == "parkingareab3")
+			// Leaving a route bay also arms the next mistake step, once a mistake has been made.
+			if((collision.gameObject.name == "parkingareab6" || collision.gameObject.name == "parkingareab7" || collision.gameObject.name == "parkingareab2" || collision.gameObject.name == "parkingareab3") && uncorrect10 == true)
 		{
 			flag1 = true;
 			if (uncorrect20 == true)

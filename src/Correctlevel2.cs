@@ -201,7 +201,7 @@ public class Correctlevel2 : MonoBehaviour
 
          }
 
-         if (collision.gameObject.name == "parkingareab7" || collision.gameObject.name == "parkingareaa5")
+         if ((collision.gameObject.name == "parkingareab7" || collision.gameObject.name == "parkingareaa5") && uncorrect10 == true)
          {
              flag1 = true;
 

@@ -201,7 +201,7 @@ public class Correctlevel3 : MonoBehaviour
 
         }
 
-        if (collision.gameObject.name == "parkingareab2" || collision.gameObject.name == "parkingareaa9")
+        if ((collision.gameObject.name == "parkingareab2" || collision.gameObject.name == "parkingareaa9") && uncorrect10 == true)
         {
             flag1 = true;
 

@@ -70,7 +70,7 @@ public class Correctlevel4 : MonoBehaviour {
 			
 			
 			// Any of these bays is a mistake. The first hit sets uncorrect10; uncorrect20 needs
-			// flag1, set only after leaving a scored bay, so staying in one bay counts only once.
+			// flag1, set only on leaving a bay after a mistake, so staying in one bay counts once.
 			if ( collision.gameObject.name == "parkingareaa1" || collision.gameObject.name == "parkingareaa3" ||
 			     collision.gameObject.name == "parkingareaa4" || collision.gameObject.name == "parkingareaa5" ||
 			     collision.gameObject.name == "parkingareaa7" || collision.gameObject.name == "parkingareaa8" || 
@@ -212,7 +212,7 @@ public class Correctlevel4 : MonoBehaviour {
 			
 		}
 		
-		if(collision.gameObject.name == "parkingareaa2" || collision.gameObject.name == "parkingareab3") {
+		if((collision.gameObject.name == "parkingareaa2" || collision.gameObject.name == "parkingareab3") && uncorrect10 == true) {
 			flag1 = true ;
 			if(uncorrect20 == true)
 			{

@@ -232,7 +232,7 @@ public class Correctlevel5 : MonoBehaviour {
 			
 		}
 		
-		if(collision.gameObject.name == "parkingareaa7" || collision.gameObject.name == "parkingareab4" || collision.gameObject.name == "parkingareaa2") {
+		if((collision.gameObject.name == "parkingareaa7" || collision.gameObject.name == "parkingareab4" || collision.gameObject.name == "parkingareaa2") && uncorrect10 == true) {
 			flag1 = true ;
 			if(uncorrect20 == true)
 			{

@@ -121,7 +121,7 @@ public class Correctlevel6 : MonoBehaviour {
 		
 		if(collision.gameObject.name == "parkingareaa3" ||
 		collision.gameObject.name == "parkingareaa8" || collision.gameObject.name == "parkingareab3" ){
-		flag1 = true ;
+		if (uncorrect10) {flag1 = true ;}
 		if (uncorrect20) {flag2=true;}
 		}
 	}

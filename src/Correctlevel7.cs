@@ -118,7 +118,7 @@ public class Correctlevel7 : MonoBehaviour {
 		
 		if(collision.gameObject.name == "parkingareab8" ||
 		collision.gameObject.name == "parkingareaa1" || collision.gameObject.name == "parkingareaa9" ){
-		flag1 = true ;
+		if (uncorrect10) {flag1 = true ;}
 		if (uncorrect20) {flag2=true;}
 		}
 	}

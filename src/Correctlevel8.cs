@@ -35,8 +35,8 @@ public class Correctlevel8 : MonoBehaviour {
 	public bool uncorrect20 = false;
 	public bool uncorrect30 = false;
 	/// <summary>
-	/// flag1 becomes true after leaving any wrong or ordered bay, so a second cross needs an exit
-	/// first. flag2 does the same for the third cross once uncorrect20 is set.
+	/// flag1 becomes true after leaving a wrong bay, or an ordered bay after a cross, so a second
+	/// cross needs an exit first. flag2 does the same for the third cross once uncorrect20 is set.
 	/// </summary>
 	public bool flag1 = false;
 	public bool flag2 = false;
@@ -137,8 +137,8 @@ public class Correctlevel8 : MonoBehaviour {
 			flag1=true;
 			if (uncorrect20 == true) flag2=true;
 		}
-		// Leaving an ordered bay also arms the next cross, even if that entry was correct.
-		if (collision.gameObject.name == "parkingareaa1" || collision.gameObject.name == "parkingareaa4" || collision.gameObject.name == "parkingareab3") 
+		// Leaving an ordered bay arms the next cross only once a cross has been made.
+		if ((collision.gameObject.name == "parkingareaa1" || collision.gameObject.name == "parkingareaa4" || collision.gameObject.name == "parkingareab3") && uncorrect10 == true) 
 		{
 			flag1=true;
 			if (uncorrect20 == true) flag2=true;

@@ -151,8 +151,8 @@ public class Correctlevel9 : MonoBehaviour {
 			flag1=true;
 			if (uncorrect20 == true) flag2=true;
 		}
-		// Leaving any ordered bay arms the next cross escalation as well.
-		if (collision.gameObject.name == "parkingareaa6" || collision.gameObject.name == "parkingareab6" || collision.gameObject.name == "parkingareaa9" || collision.gameObject.name == "parkingareab4") 
+		// Leaving any ordered bay arms the next cross escalation as well, once a cross has been made.
+		if ((collision.gameObject.name == "parkingareaa6" || collision.gameObject.name == "parkingareab6" || collision.gameObject.name == "parkingareaa9" || collision.gameObject.name == "parkingareab4") && uncorrect10 == true) 
 		{
 			flag1=true;
 			if (uncorrect20 == true) flag2=true;

@@ -235,8 +235,8 @@ public class Corretlevel11 : MonoBehaviour {
     }
 
     /// <summary>
-    /// Leaving any bay, right or wrong, arms the next mistake level. flag2 needs uncorrect20 to be
-    /// set already, so the three levels can only be reached in order.
+    /// Leaving a wrong bay, or a route bay after a mistake, arms the next mistake level. flag2
+    /// needs uncorrect20 to be set already, so the three levels can only be reached in order.
     /// </summary>
     void OnTriggerExit(Collider collision)
     {
@@ -265,7 +265,8 @@ public class Corretlevel11 : MonoBehaviour {
          collision.gameObject.name == "parkingareab4" ||
          collision.gameObject.name == "parkingareaa4")
         {
-            flag1 = true;
+            if (uncorrect10)
+                flag1 = true;
             if (uncorrect20)
                 flag2 = true;
         }

@@ -11,18 +11,22 @@ public class LevelTests
         Play.Click(Screen.width / 1.7f, Screen.height / 2.2f, Screen.width / 3, Screen.height / 3);
     }
 
-    [Theory]
-    [InlineData(typeof(Correctlevel1), "Level 1", "b8 a6")]
-    [InlineData(typeof(Correctlevel2), "Level 2", "a3 b7 a5")]
-    [InlineData(typeof(Correctlevel3), "Level 3", "b6 b2 a9")]
-    [InlineData(typeof(Correctlevel4), "Level 4", "a6 a2 b3")]
-    [InlineData(typeof(Correctlevel5), "Level 5", "a4 a7 b4 a2")]
-    [InlineData(typeof(Correctlevel6), "Level 6", "b7 a3 a8 b3")]
-    [InlineData(typeof(Correctlevel7), "Level 7", "b3 b8 a1 a9")]
-    [InlineData(typeof(Correctlevel8), "Level 8", "b6 a1 a4 b3")]
-    [InlineData(typeof(Correctlevel9), "Level 9", "b1 a6 b6 a9 b4")]
-    [InlineData(typeof(Correctlevel10), "Level 10", "b9 b6 b7 b2 b3")]
-    [InlineData(typeof(Corretlevel11), "Level 11", "a7 a1 b7 b4 a4")]
+    public static readonly TheoryData<Type, string, string> Routes = new TheoryData<Type, string, string>
+    {
+        { typeof(Correctlevel1), "Level 1", "b8 a6" },
+        { typeof(Correctlevel2), "Level 2", "a3 b7 a5" },
+        { typeof(Correctlevel3), "Level 3", "b6 b2 a9" },
+        { typeof(Correctlevel4), "Level 4", "a6 a2 b3" },
+        { typeof(Correctlevel5), "Level 5", "a4 a7 b4 a2" },
+        { typeof(Correctlevel6), "Level 6", "b7 a3 a8 b3" },
+        { typeof(Correctlevel7), "Level 7", "b3 b8 a1 a9" },
+        { typeof(Correctlevel8), "Level 8", "b6 a1 a4 b3" },
+        { typeof(Correctlevel9), "Level 9", "b1 a6 b6 a9 b4" },
+        { typeof(Correctlevel10), "Level 10", "b9 b6 b7 b2 b3" },
+        { typeof(Corretlevel11), "Level 11", "a7 a1 b7 b4 a4" },
+    };
+
+    [Theory, MemberData(nameof(Routes))]
     public void Each_level_is_won_by_its_route_with_three_stars(Type referee, string level, string route)
     {
         GameObject car = null;
@@ -47,6 +51,21 @@ public class LevelTests
 
         ClickNext();
         Assert.Equal("Level Select Menu", MadLevel.currentLevelName);
+    }
+
+    // Leaving a route bay entered in its turn arms no mistake: one wrong entry is one cross.
+    [Theory, MemberData(nameof(Routes))]
+    public void One_wrong_entry_after_the_route_is_one_cross(Type referee, string level, string route)
+    {
+        GameObject car = null;
+        Play.Level(level + " with a mistake", () => car = Play.Car(referee));
+        Play.Drive(car, route.Split(' ').Select(b => "parkingarea" + b).ToArray());
+        Play.Enter(car, "parkingareab5");
+        Assert.Equal(1, Play.Count("uncorrect2"));
+        Assert.Equal(1, Play.Played(car, "uncorrectsound"));
+        Play.Leave(car, "parkingareab5");
+        Play.Enter(car, "LastPark");
+        Assert.Equal(new[] { "star_1", "star_2" }, Play.Stars(level + " with a mistake"));
     }
 
     // An early route bay is a mistake; a mistake counts again only after the car has left a bay;

@@ -51,6 +51,8 @@ public class MenuTests
         Assert.Equal(4, Play.Count("textureToDisplay"));
         Assert.Equal(4, Play.Played(car, "correctsound"));
         Assert.True(Play.Shows("succesP"));
+        Play.Enter(car, "parkingareaa1");
+        Assert.Equal(1, Play.Count("uncorrect2"));
     }
 
     // a7 before a3 is wrong too; each cross after the first needs the car to have left a bay.

@@ -27,9 +27,8 @@ public class wheelrotation : MonoBehaviour {
 		// The square has a side of width/3 and sits at (width/9, height/3) in GUI coordinates,
 		// where y grows downward.
 		direksiyonKonum = new Rect(Screen.width/9, Screen.height/3, Screen.width/3, Screen.width/3);
-		// The pivot for touch angles is (width/21, width/21) in touch coordinates, not the rect
-		// centre.
-		direksiyonMerkez = new Vector2(direksiyonKonum.width/(float)7, direksiyonKonum.height/(float)7);
+		// The pivot for touch angles is the rect centre, in touch coordinates (y grows upward).
+		direksiyonMerkez = new Vector2(direksiyonKonum.center.x, Screen.height-direksiyonKonum.center.y);
 		direksiyonEgim = 0;
 	}
 

@@ -145,12 +145,13 @@ public class ControlTests
         return steering;
     }
 
-    // A finger on the wheel's circle (around its pivot), at degrees clockwise from up.
+    // A finger around the drawn wheel's centre (touch y grows upward), at degrees clockwise from up.
     static Touch OnCircle(TouchPhase phase, double degrees)
     {
-        var pivot = (Screen.width / 3) / 7f;
+        var side = Screen.width / 3;
+        var centre = new Vector2(Screen.width / 9 + side / 2f, Screen.height - Screen.height / 3 - side / 2f);
         var r = degrees * Math.PI / 180;
-        return Finger(phase, new Vector2(pivot + 338 * (float)Math.Sin(r), pivot + 338 * (float)Math.Cos(r)));
+        return Finger(phase, new Vector2(centre.x + 150 * (float)Math.Sin(r), centre.y + 150 * (float)Math.Cos(r)));
     }
 
     [Fact]

@@ -10,14 +10,17 @@ public class MainSound : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Starts another one-shot of the clip on every frame while enabled.
+	/// Plays the clip again whenever it has ended, while enabled.
 	/// </summary>
 	public virtual void Update () {
 		EngineSound();
 	
 	}
 	public virtual void EngineSound () {
-			audio.PlayOneShot(EngineSound2);   
+		if (!audio.isPlaying) {
+			audio.clip = EngineSound2;
+			audio.Play();   
+		}
 	}
 	
 	

@@ -135,7 +135,7 @@ public class SceneryTests
     }
 
     [Fact]
-    public void Engine_sound_plays_every_frame()
+    public void Engine_sound_plays_again_once_it_has_ended()
     {
         GameObject car = null;
         Play.Level("Engine", () =>
@@ -145,6 +145,9 @@ public class SceneryTests
             Host.Placeholders(car.AddComponent<MainSound>());
         });
         Play.Wait(1);
-        Assert.Equal(5, Play.Played(car, "EngineSound2"));
+        Assert.Equal(1, Play.Played(car, "EngineSound2"));
+        car.GetComponent<AudioSource>().isPlaying = false;
+        Host.Frame(Play.Frame);
+        Assert.Equal(2, Play.Played(car, "EngineSound2"));
     }
 }

@@ -16,7 +16,8 @@
 //   GameObject.SendMessage(name, arg) calls a message by name, private ones too: the host delivers
 //                               OnTriggerEnter/Exit(Collider) and OnCollisionEnter/Exit(Collision) with it.
 //   GUI.drawn                   what DrawTexture, Label and Box drew in the last OnGUI pass.
-//   AudioSource.played          the clips that PlayOneShot played.
+//   AudioSource.played          the clips that PlayOneShot and Play played; isPlaying stays set
+//                               after Play until the host clears it (no clip ends by itself).
 using System;
 using System.Collections;
 using System.Collections.Generic;

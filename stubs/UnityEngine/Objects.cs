@@ -137,10 +137,18 @@ namespace UnityEngine
     public class AudioSource : Component
     {
         public readonly List<AudioClip> played = new List<AudioClip>();
+        public AudioClip clip;
+        public bool isPlaying;
 
         public void PlayOneShot(AudioClip clip)
         {
             played.Add(clip);
+        }
+
+        public void Play()
+        {
+            played.Add(clip);
+            isPlaying = true;
         }
     }
 

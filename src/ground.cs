@@ -16,7 +16,8 @@ public class ground : MonoBehaviour {
 	        min = transform.position.y;
 	        max = transform.position.y + units ;
 		direction = Vector3.up;
-			
+		// Turns parentRigidbody gravity off now and back on 5.99 s later.
+		StartCoroutine(ground2());
 	}
 
 	
@@ -44,10 +45,6 @@ public class ground : MonoBehaviour {
 		if ( transform.position.y <= min)
 			direction = Vector3.down;
 			
-
-		// Runs every frame. Each run turns parentRigidbody gravity off now and back on 5.99 s
-		// later.
-		StartCoroutine(ground2());
 	}
 	
 	

@@ -8,12 +8,12 @@ public class AdmobBanner : MonoBehaviour
  public float  refreshRate = 30;
  public string  testDevice = "test_device_code_here";
  
- public new void  Start ()
+ public void  Start ()
 {
 	// Publisher id, test device and refresh rate are passed through as set in the Inspector; the
 	// placeholder defaults stay unless overridden.
 	AdBannerObserver.Initialize(publisherId,testDevice,refreshRate);
 }
  
- public new void  Main (){}
+ public void  Main (){}
 }

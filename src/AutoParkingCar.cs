@@ -17,12 +17,12 @@ public class AutoParkingCar : MonoBehaviour
  /// Starts a new coroutine every frame, so many bekleme runs overlap; each steps the car once after
  /// its own delays.
  /// </summary>
- public new void  Update (){
+ public void  Update (){
  StartCoroutine(bekleme ());
 	
 }
  
- public new IEnumerator  bekleme (){
+ public IEnumerator  bekleme (){
 	
  	yield return new WaitForSeconds(4);
 	// Phase one: 60 steps of 0.5 along x, 30 units in total.
@@ -75,5 +75,5 @@ public class AutoParkingCar : MonoBehaviour
 	}
 		}
 }
- public new void  Main (){}
+ public void  Main (){}
 }

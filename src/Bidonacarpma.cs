@@ -7,7 +7,7 @@ public class Bidonacarpma : MonoBehaviour
 	public int vs1 = 0;
 	public AudioClip bidonsesi;
  
- public new void  OnCollisionEnter ( Collision bidon  ){
+ public void  OnCollisionEnter ( Collision bidon  ){
 	
             // Only the car object with this exact name plays the crash sound or removes the
             // barrel.
@@ -16,7 +16,7 @@ public class Bidonacarpma : MonoBehaviour
 	
 }
  
- public new void  OnCollisionExit ( Collision bidon  ){
+ public void  OnCollisionExit ( Collision bidon  ){
 	
             if (bidon.gameObject.name == "Model_Cars_Passied")
                 Destroy(this.gameObject,3);
@@ -24,10 +24,10 @@ public class Bidonacarpma : MonoBehaviour
 }
 
  
- public new void  SoundCrash (){
+ public void  SoundCrash (){
 	audio.PlayOneShot(bidonsesi);
 	
 }
  
- public new void  Main (){}
+ public void  Main (){}
 }

@@ -8,7 +8,7 @@ public class Change : MonoBehaviour
      public Texture2D Restart;
      public Texture2D Menu;
      public Texture2D Exit;
-     public new void  OnGUI (){
+     public void  OnGUI (){
     	// The icons are drawn at 1/9 of the screen, while the click areas below use 1/8, so each
     	// hit box is larger than its icon.
     	GUI.DrawTexture(new Rect(Screen.width /1.12f, 0, Screen.width / 9, Screen.height / 9), Restart);
@@ -30,6 +30,6 @@ public class Change : MonoBehaviour
 	     	MadLevel.LoadLevelByName("Main Menu");
 			}
 }
- public new void  Main (){
+ public void  Main (){
  }
 }

@@ -4,13 +4,13 @@ using System;
 [Serializable]
 public class ChangeSizeButton : MonoBehaviour
 {
- public new void  Start (){
+ public void  Start (){
 	
 }
  
- public new void  Update (){
+ public void  Update (){
 	
 }
  
- public new void  Main (){}
+ public void  Main (){}
 }

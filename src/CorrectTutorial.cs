@@ -17,7 +17,7 @@ public class CorrectTutorial : MonoBehaviour
      public Texture textureToDisplay;
      public Texture2D Next,Again;
  
- public new void  OnTriggerEnter ( Collider collision  ){
+ public void  OnTriggerEnter ( Collider collision  ){
 	
 				 if(collision.gameObject.name == "parkingareaa3"){
                     correct1 = true;
@@ -33,7 +33,7 @@ public class CorrectTutorial : MonoBehaviour
 }
 
  
- public new void  OnGUI (){
+ public void  OnGUI (){
 	
 	bool flag = true;
              if(correct1 == flag){
@@ -70,7 +70,7 @@ public class CorrectTutorial : MonoBehaviour
              }
  }
  
- public new void  Star (){
+ public void  Star (){
  if(succes){
 	// Success always grants all three stars and marks the level as completed.
 	MadLevelProfile.SetLevelBoolean(MadLevel.currentLevelName,"star_3",true);
@@ -79,7 +79,7 @@ public class CorrectTutorial : MonoBehaviour
 	MadLevelProfile.SetCompleted(MadLevel.currentLevelName,true);}
 }
  
- public new void  Update (){
+ public void  Update (){
  bool flag = true;
 	// Star runs every frame once succes is set, writing the same profile values again each time.
 	if(succes==flag){		
@@ -87,7 +87,7 @@ public class CorrectTutorial : MonoBehaviour
 	}
 }
  
- public new void  Main (){
+ public void  Main (){
 	
 }
 }

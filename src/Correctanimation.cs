@@ -42,7 +42,7 @@ public class Correctanimation : MonoBehaviour
 
     
 
-public new void   OnTriggerEnter ( Collider collision  ){
+public void   OnTriggerEnter ( Collider collision  ){
 				 // Wrong bays: each entry sets the first cross. The second cross needs a prior
 				 // exit (flag1), and the third needs the second cross plus a later exit (flag2),
 				 // so three separate wrong entries end the game.
@@ -132,7 +132,7 @@ public new void   OnTriggerEnter ( Collider collision  ){
 
 		
 		 
- public new void   OnTriggerExit ( Collider collision  ){
+ public void   OnTriggerExit ( Collider collision  ){
 				 // Leaving a wrong bay, or a route bay after a cross, arms the next cross level. This
 				 // is why the crosses advance only after the car exits, not on repeated triggers
 				 // during a single entry.
@@ -157,7 +157,7 @@ public new void   OnTriggerEnter ( Collider collision  ){
 	
 }
 		
- public new void  OnGUI () {
+ public void  OnGUI () {
 	 bool flag = true;
 	 	 // The ticks are offset by 5% of the screen width each, and the crosses continue from 20%,
 	 	 // so the marks line up in a row.
@@ -219,5 +219,5 @@ public new void   OnTriggerEnter ( Collider collision  ){
 			                    GUI.DrawTexture(new Rect(Screen.width / 3, Screen.height / 3, Screen.width /2, Screen.height /6), GameOver);
 			}
     }
- public new void  Main (){}
+ public void  Main (){}
 }

@@ -31,14 +31,14 @@ public class Countdown4 : MonoBehaviour
 	public virtual void Countdown ()
 	{
 		timeRemaining = startTime;
-		if (!(timeRemaining <= 1))
+		if (timeRemaining > 1)
 		{
 			// Time is measured from level load, so 140 gives 2:20 at load and 0:00 after 140
 			// seconds.
 			timeRemaining = startTime - Time.timeSinceLevelLoad;
 			ShowTime();
 			// The flag makes the blink coroutine start only once, when under 30 seconds remain.
-			if (!(timeRemaining >= 30) && !blinking)
+			if (timeRemaining < 30 && !blinking)
 			{
 				blinking = true;
 				StartCoroutine(timeover());
@@ -46,7 +46,7 @@ public class Countdown4 : MonoBehaviour
 		}
 		// Once timeRemaining drops under one second, startTime becomes 0, so every later frame
 		// skips the display branch and stays here.
-		if (!(timeRemaining >= 1))
+		if (timeRemaining < 1)
 		{
 			startTime = 0;
 			GO = true;
@@ -58,25 +58,18 @@ public class Countdown4 : MonoBehaviour
 
 	public virtual void ShowTime ()
 	{
-		int minute = default(int);
-		int sec = default(int);
-		string timeString = null;
-		minute = (int)(timeRemaining / 60);
+		int minute = (int)(timeRemaining / 60);
 		// For 75.9 seconds this gives minute 1 and sec 15, shown as "1:15".
-		sec = (int)(timeRemaining % 60);
-		timeString = minute.ToString() + ":" + sec.ToString("D2");
+		int sec = (int)(timeRemaining % 60);
+		string timeString = minute.ToString() + ":" + sec.ToString("D2");
 		guiText.text = timeString;
 		guiText.fontSize = 66;
-		int y = 0;
-		Vector2 temp_Vector2;
-		temp_Vector2 = guiText.pixelOffset;
-		temp_Vector2.y = y;
-		guiText.pixelOffset = temp_Vector2;
-		int x = 20;
-		Vector2 temp_Vector2_2;
-		temp_Vector2_2 = guiText.pixelOffset;
-		temp_Vector2_2.x = x;
-		guiText.pixelOffset = temp_Vector2_2;
+		Vector2 offset = guiText.pixelOffset;
+		offset.y = 0;
+		guiText.pixelOffset = offset;
+		offset = guiText.pixelOffset;
+		offset.x = 20;
+		guiText.pixelOffset = offset;
 	}
 
 	public virtual IEnumerator timeover ()

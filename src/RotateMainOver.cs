@@ -29,9 +29,9 @@ public class RotateMainOver : MonoBehaviour {
 		
 		// The object heads up while below the start and down once above start+3, so it bobs
 		// between them.
-		if ( !(transform.position.y >= max) ) 
+		if ( transform.position.y < max ) 
 			direction = Vector3.up; 
-		if ( !(transform.position.y <= min) )
+		if ( transform.position.y > min )
 			direction = Vector3.down; 
 	}
 	

@@ -39,10 +39,9 @@ public class main : MonoBehaviour {
 	public virtual void Start () {
 	Screen.orientation = ScreenOrientation.LandscapeLeft;
 	// Moving the centre of mass down to y -0.65 makes the car less likely to roll over in turns.
-	float x = -0.65f;
 	centerOfMass = rigidbody.centerOfMass;
 	
-	centerOfMass.y = x;
+	centerOfMass.y = -0.65f;
 	rigidbody.centerOfMass = centerOfMass;
 	}
 	
@@ -78,7 +77,6 @@ public class main : MonoBehaviour {
         whellFRTrans.Rotate((BackRightWhell.rpm/60) * 360 * Time.deltaTime,0,0);
         whellRLTrans.Rotate((BackLeftWhell.rpm/60) * 360 * Time.deltaTime,0,0);
         whellRRTrans.Rotate((BackRightWhell.rpm/60) * 360 * Time.deltaTime,0,0);
-        float speed = rigidbody.velocity.magnitude;
         // This is squared speed, so the limits of 110 and 250 in Gas mean about 10.5 and 15.8 m/s.
         CurrentSpeed = rigidbody.velocity.sqrMagnitude ;
 	}

@@ -8,13 +8,13 @@ public class Correctanimation : MonoBehaviour
      public AudioClip correctsound;
      public AudioClip uncorrectsound;
      public bool correct1 = false;
-     private bool a2 = false;
+     private bool scored1 = false;
      public bool correct2 = false;
-     private bool a7 = false;
+     private bool scored2 = false;
      public bool correct3 = false;
-     private bool b4 = false;
+     private bool scored3 = false;
      public bool correct4 = false;
-     private bool b6 = false;
+     private bool scored4 = false;
      private bool c1 = false;
      private bool c2 = false;
      private bool c3 = false;
@@ -60,10 +60,10 @@ public void   OnTriggerEnter ( Collider collision  ){
 					}
 				 					
                  }
-			 	 else if(collision.gameObject.name == "parkingareaa3"&& a2 == false){
+			 	 else if(collision.gameObject.name == "parkingareaa3"&& scored1 == false){
 			 		correct1 = true;
 					x++;
-					a2 = true;
+					scored1 = true;
 					c1 = true;
 					
 					}
@@ -83,10 +83,10 @@ public void   OnTriggerEnter ( Collider collision  ){
 					}
 					
 				 }
-				 if(c1 == true && a7 == false){
+				 if(c1 == true && scored2 == false){
 			 		correct2 = true;
 					x++;
-					a7 = true;
+					scored2 = true;
 					c2 = true;
 				 }
 			}
@@ -103,10 +103,10 @@ public void   OnTriggerEnter ( Collider collision  ){
 						GO = true;
 					}
 					}
-				 if(c2 == true && b4 == false){
+				 if(c2 == true && scored3 == false){
 			 		correct3 = true;
 					x++;
-					b4 = true;
+					scored3 = true;
 					c3 = true;
 				 }
 		 }
@@ -122,10 +122,10 @@ public void   OnTriggerEnter ( Collider collision  ){
 						GO = true;
 					}
 				}
-				 if(c3 == true && b6 == false){
+				 if(c3 == true && scored4 == false){
 			 		correct4 = true;
 					x++;
-					b6 = true;
+					scored4 = true;
 				 }
 		 }
 }

@@ -16,10 +16,10 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 	public AudioClip uncorrectsound;
 	public AudioClip win;
 	public AudioClip Lose;
-	private bool a2 = false;
-	private bool a7 = false;
-	private bool b6 = false;
-	private bool b4 = false;
+	private bool scored1 = false;
+	private bool scored2 = false;
+	private bool scored4 = false;
+	private bool scored3 = false;
 	private bool c1 = false;
 	private bool c2 = false;
 	private bool c3 = false;
@@ -84,16 +84,16 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 				
 			}
 		}
-				// Step 1 of the route. The a2 latch makes re-entering the bay score nothing, and
+				// Step 1 of the route. The scored1 latch makes re-entering the bay score nothing, and
 				// c1 unlocks step 2.
 				if(collision.gameObject.name == "parkingareab8")
 		{
-			if(a2 == false)
+			if(scored1 == false)
 			{
 				
 			correct1 = true;
 			x += 1;
-			a2 = true;
+			scored1 = true;
 			c1 = true;
 			}
 	
@@ -116,11 +116,11 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 			}
 			
 			}
-				if(c1 == true && a7 == false)
+				if(c1 == true && scored2 == false)
 			{
 			correct2 = true;
 			x += 1;
-			a7 = true;
+			scored2 = true;
 			c2 = true;
 			}
 		}

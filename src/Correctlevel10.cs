@@ -15,11 +15,11 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 	public int x = 0;
 	public AudioClip correctsound;
 	public AudioClip uncorrectsound;
-	private bool a2 = false;
-	private bool a7 = false;
-	private bool b6 = false;
-	private bool b4 = false;
-	private bool b5 = false;
+	private bool scored1 = false;
+	private bool scored2 = false;
+	private bool scored4 = false;
+	private bool scored3 = false;
+	private bool scored5 = false;
 	private bool c1 = false;
 	private bool c2 = false;
 	private bool c3 = false;
@@ -76,15 +76,15 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 				
 			}
 		}
-				// Step 1. The a2 latch ignores re-entry, and c1 unlocks step 2.
+				// Step 1. The scored1 latch ignores re-entry, and c1 unlocks step 2.
 				if(collision.gameObject.name == "parkingareab9")
 		{
-			if(a2 == false)
+			if(scored1 == false)
 			{
 				
 			correct1 = true;
 			x += 1;
-			a2 = true;
+			scored1 = true;
 			c1 = true;
 			}
 	
@@ -108,12 +108,12 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			}
 			
 			}
-				// The latch names do not follow the step numbers. Step 2 uses a7 and sets c2.
-				if(c1 == true && a7 == false)
+				// Step 2 uses scored2 as its latch and sets c2.
+				if(c1 == true && scored2 == false)
 			{
 			correct2 = true;
 			x += 1;
-			a7 = true;
+			scored2 = true;
 			c2 = true;
 			}
 		}
@@ -134,13 +134,13 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			}
 			
 			}
-				// Step 3 uses b4 as its latch and sets c3.
-				if(c2 == true && b4 == false)
+				// Step 3 uses scored3 as its latch and sets c3.
+				if(c2 == true && scored3 == false)
 			{
 				{
 			correct3 = true;
 			x += 1;
-			b4 = true;
+			scored3 = true;
 			c3 = true;
 						}
 			}
@@ -162,12 +162,12 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			}
 			
 			}
-				// Step 4 uses b6 as its latch and sets c4.
-				if(c3 == true && b6 == false)
+				// Step 4 uses scored4 as its latch and sets c4.
+				if(c3 == true && scored4 == false)
 			{
 			correct4 = true;
 			x += 1;
-			b6 = true;
+			scored4 = true;
 			c4 = true;
 			}
 		}	
@@ -189,11 +189,11 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			
 			}
 				// Step 5 sets no further unlock. correct5 alone gates LastPark.
-				if(c4 == true && b5 == false)
+				if(c4 == true && scored5 == false)
 			{
 			correct5 = true;
 			x += 1;
-			b5 = true;
+			scored5 = true;
 			}
 		}
 		if(collision.gameObject.name == "LastPark")

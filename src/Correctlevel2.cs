@@ -18,10 +18,10 @@ public class Correctlevel2 : MonoBehaviour
     public AudioClip correctsound;
     public AudioClip uncorrectsound;
 
-    private bool a2 = false;
-    private bool a7 = false;
-    private bool b6 = false;
-    private bool b4 = false;
+    private bool scored1 = false;
+    private bool scored2 = false;
+    private bool scored4 = false;
+    private bool scored3 = false;
 
     private bool c1 = false;
     private bool c2 = false;
@@ -95,12 +95,12 @@ public class Correctlevel2 : MonoBehaviour
         }
 
 
-        // First bay in the order. a2 makes it count once, and c1 unlocks the second bay.
-        if (collision.gameObject.name == "parkingareaa3" && a2 == false)
+        // First bay in the order. scored1 makes it count once, and c1 unlocks the second bay.
+        if (collision.gameObject.name == "parkingareaa3" && scored1 == false)
         {
             correct1 = true;
             x = x + 1;
-            a2 = true;
+            scored1 = true;
             c1 = true;         
         }
 
@@ -125,13 +125,13 @@ public class Correctlevel2 : MonoBehaviour
 
             }
 
-            // Second bay, counted once through a7. c2 unlocks the third bay.
-            if (c1 == true && a7 == false)
+            // Second bay, counted once through scored2. c2 unlocks the third bay.
+            if (c1 == true && scored2 == false)
             {
                 correct2 = true;
 
                 x = x + 1;
-                a7 = true;
+                scored2 = true;
 
                 c2 = true;
                 
@@ -141,7 +141,7 @@ public class Correctlevel2 : MonoBehaviour
         }
 
         // Entering this bay before the second one counts as a mistake. Once c2 is set, it becomes
-        // the third correct bay, guarded by b4.
+        // the third correct bay, guarded by scored3.
         if (collision.gameObject.name == "parkingareaa5")
         {
             if (c2 == false)
@@ -160,12 +160,12 @@ public class Correctlevel2 : MonoBehaviour
                 }
             }
 
-            if (c2 == true && b4 == false)
+            if (c2 == true && scored3 == false)
             {
                 correct3 = true;
 
                 x = x + 1;
-                b4 = true;
+                scored3 = true;
 
                 c3 = true;
 

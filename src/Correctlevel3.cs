@@ -19,10 +19,10 @@ public class Correctlevel3 : MonoBehaviour
     public AudioClip correctsound;
     public AudioClip uncorrectsound;
 
-    private bool a2 = false;
-    private bool a7 = false;
-    private bool b6 = false;
-    private bool b4 = false;
+    private bool scored1 = false;
+    private bool scored2 = false;
+    private bool scored4 = false;
+    private bool scored3 = false;
 
     private bool c1 = false;
     private bool c2 = false;
@@ -95,18 +95,18 @@ public class Correctlevel3 : MonoBehaviour
         }
 
 
-        // First bay in the order for this level. a2 makes it count once, and c1 unlocks
+        // First bay in the order for this level. scored1 makes it count once, and c1 unlocks
         // parkingareab2.
-        if (collision.gameObject.name == "parkingareab6" && a2 == false)
+        if (collision.gameObject.name == "parkingareab6" && scored1 == false)
         {
             correct1 = true;
             x = x + 1;
-            a2 = true;
+            scored1 = true;
             c1 = true;
         }
 
         // Entering this bay before b6 is a mistake. After b6, it becomes the second correct bay,
-        // counted once through a7.
+        // counted once through scored2.
         if (collision.gameObject.name == "parkingareab2")
         {
             if (c1 == false)
@@ -125,12 +125,12 @@ public class Correctlevel3 : MonoBehaviour
 
             }
 
-            if (c1 == true && a7 == false)
+            if (c1 == true && scored2 == false)
             {
                 correct2 = true;
 
                 x = x + 1;
-                a7 = true;
+                scored2 = true;
 
                 c2 = true;
 
@@ -140,7 +140,7 @@ public class Correctlevel3 : MonoBehaviour
         }
 
         // Third bay in the order. Entering it before the second bay counts as a mistake;
-        // afterwards it sets correct3, guarded by b4.
+        // afterwards it sets correct3, guarded by scored3.
         if (collision.gameObject.name == "parkingareaa9")
         {
             if (c2 == false)
@@ -158,12 +158,12 @@ public class Correctlevel3 : MonoBehaviour
                 }
             }
 
-            if (c2 == true && b4 == false)
+            if (c2 == true && scored3 == false)
             {
                 correct3 = true;
 
                 x = x + 1;
-                b4 = true;
+                scored3 = true;
 
                 c3 = true;
 

@@ -17,10 +17,10 @@ public class Correctlevel4 : MonoBehaviour {
 	public AudioClip correctsound;
 	public AudioClip uncorrectsound;
 	
-	private bool a2 = false ;
-	private bool a7 = false ;
-	private bool b6 = false ;
-	private bool b4 = false ;
+	private bool scored1 = false ;
+	private bool scored2 = false ;
+	private bool scored4 = false ;
+	private bool scored3 = false ;
 	
 	private bool c1 = false ;
 	private bool c2 = false ;
@@ -94,13 +94,13 @@ public class Correctlevel4 : MonoBehaviour {
 			}
 			
 			
-			// a2 latches this bay so entering again cannot add to x twice; c1 unlocks the next
+			// scored1 latches this bay so entering again cannot add to x twice; c1 unlocks the next
 			// bay.
-			if(collision.gameObject.name == "parkingareaa6" && a2 == false ){
+			if(collision.gameObject.name == "parkingareaa6" && scored1 == false ){
 				
 				correct1 = true ;
 				x = x+1 ;
-				a2 = true ;
+				scored1 = true ;
 				c1 = true ;
 				
 			}
@@ -127,11 +127,11 @@ public class Correctlevel4 : MonoBehaviour {
 				}
 
 				
-				if ( c1 == true && a7 == false ){
+				if ( c1 == true && scored2 == false ){
 					
 					correct2 = true ;
 					x = x+1 ;
-					a7 = true ;
+					scored2 = true ;
 					c2 = true ;
 					
 				}
@@ -160,11 +160,11 @@ public class Correctlevel4 : MonoBehaviour {
 				
 			
 				
-				if ( c2 == true && b4 == false){
+				if ( c2 == true && scored3 == false){
 					
 					correct3 = true ;
 					x = x+1  ;
-					b4 = true ;	
+					scored3 = true ;	
 					c3 = true ;
 				}
 				

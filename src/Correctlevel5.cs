@@ -17,10 +17,10 @@ public class Correctlevel5 : MonoBehaviour {
 	public AudioClip correctsound;
 	public AudioClip uncorrectsound;
 	
-	private bool a2 = false ;
-	private bool a7 = false ;
-	private bool b6 = false ;
-	private bool b4 = false ;
+	private bool scored1 = false ;
+	private bool scored2 = false ;
+	private bool scored4 = false ;
+	private bool scored3 = false ;
 	
 	private bool c1 = false ;
 	private bool c2 = false ;
@@ -90,13 +90,12 @@ public class Correctlevel5 : MonoBehaviour {
 				
 			}
 			
-					// a2 is only a guard against scoring a4 twice and is unrelated to the bay
-					// named parkingareaa2; c1 unlocks a7.
-					if(collision.gameObject.name == "parkingareaa4" && a2 == false ){
+					// scored1 is only a guard against scoring a4 twice; c1 unlocks a7.
+					if(collision.gameObject.name == "parkingareaa4" && scored1 == false ){
 				
 				correct1 = true ;
 				x = x+1 ;
-				a2 = true ;
+				scored1 = true ;
 				c1 = true ;
 				
 			}
@@ -123,11 +122,11 @@ public class Correctlevel5 : MonoBehaviour {
 				}
 
 
-				if ( c1 == true && a7 == false ){
+				if ( c1 == true && scored2 == false ){
 					
 					correct2 = true ;
 					x = x+1 ;
-					a7 = true ;
+					scored2 = true ;
 					c2 = true ;
 					
 				}
@@ -156,11 +155,11 @@ public class Correctlevel5 : MonoBehaviour {
 				
 			
 				
-				if ( c2 == true && b4 == false){
+				if ( c2 == true && scored3 == false){
 					
 					correct3 = true ;
 					x = x+1  ;
-					b4 = true ;	
+					scored3 = true ;	
 					c3 = true ;
 				}
 				
@@ -178,7 +177,7 @@ public class Correctlevel5 : MonoBehaviour {
 			}
 			
 			
-			// parkingareaa2 is the fourth stage, unlocked by c3; b6 latches it so it is counted
+			// parkingareaa2 is the fourth stage, unlocked by c3; scored4 latches it so it is counted
 			// once.
 			if ( collision.gameObject.name == "parkingareaa2" ){
 				if(! c3 ){
@@ -195,11 +194,11 @@ public class Correctlevel5 : MonoBehaviour {
 					
 				}
 				
-				if ( c3 == true && b6 == false ){
+				if ( c3 == true && scored4 == false ){
 					
 					correct4 = true ;
 					x = x+1 ;
-					b6 = true ;
+					scored4 = true ;
 					
 				}
 			}

@@ -12,8 +12,8 @@ public class Correctlevel6 : MonoBehaviour {
 	public AudioClip correctsound ;
 	public AudioClip uncorrectsound ;
 	
-	private bool a2 ; private bool a7 ; private bool b6;
-			 private bool b4 ;  private bool c1;  private bool c2;
+	private bool scored1 ; private bool scored2 ; private bool scored4;
+			 private bool scored3 ;  private bool c1;  private bool c2;
 			 private bool c3;
 			 
 	public bool correct1 ; public bool correct2 ; public bool correct3;
@@ -49,12 +49,12 @@ public class Correctlevel6 : MonoBehaviour {
 		// The third mistake sets GO, which shows the game over screen in OnGUI.
 		if (uncorrect10 && uncorrect20 && flag2==true) { uncorrect30=true; GO=true;}
 	}
-		// First bay in the order. a2 stops the same bay from counting twice, and c1 lets the
+		// First bay in the order. scored1 stops the same bay from counting twice, and c1 lets the
 		// second bay become correct.
-		if(collision.gameObject.name == "parkingareab7" && !a2) {
+		if(collision.gameObject.name == "parkingareab7" && !scored1) {
 		correct1= true ;
 		x=x+1;
-		a2=true ;
+		scored1=true ;
 		c1 = true;
 		}
 		
@@ -65,10 +65,10 @@ public class Correctlevel6 : MonoBehaviour {
 				if (uncorrect10 && flag1==true) { uncorrect20=true; }
 				if (uncorrect10 && uncorrect20 && flag2==true) { uncorrect30=true; GO=true;}
 			}
-			if(c1 && !a7 ) {
+			if(c1 && !scored2 ) {
 			correct2= true ;
 			x=x+1;
-			a7=true ;
+			scored2=true ;
 			c2 = true ;
 			}
 		}
@@ -78,10 +78,10 @@ public class Correctlevel6 : MonoBehaviour {
 				if (uncorrect10 && flag1==true) { uncorrect20=true; }
 				if (uncorrect10 && uncorrect20 && flag2==true) { uncorrect30=true; GO=true;}
 			}
-			if(c2 && !b4 ) {
+			if(c2 && !scored3 ) {
 			correct3= true ;
 			x=x+1;
-			b4=true ;
+			scored3=true ;
 			c3 = true ;
 			}
 		}
@@ -98,9 +98,9 @@ public class Correctlevel6 : MonoBehaviour {
 				if (uncorrect10 && flag1==true) { uncorrect20=true; }
 				if (uncorrect10 && uncorrect20 && flag2==true) { uncorrect30=true; GO=true;}
 			}
-			if(c3 && !b6) {
+			if(c3 && !scored4) {
 			correct4= true ; x=x+1;
-			b6 = true ;
+			scored4 = true ;
 			}
 		}
 	}

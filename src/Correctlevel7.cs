@@ -12,8 +12,8 @@ public class Correctlevel7 : MonoBehaviour {
 	public AudioClip correctsound ;
 	public AudioClip uncorrectsound ;
 	
-	private bool a2 ; private bool a7 ; private bool b6;
-			 private bool b4 ;  private bool c1;  private bool c2;
+	private bool scored1 ; private bool scored2 ; private bool scored4;
+			 private bool scored3 ;  private bool c1;  private bool c2;
 			 private bool c3;
 			 
 	public bool correct1 ; public bool correct2 ; public bool correct3;
@@ -48,11 +48,11 @@ public class Correctlevel7 : MonoBehaviour {
 		// The third mistake sets GO, which shows the game over screen in OnGUI.
 		if (uncorrect10 && uncorrect20 && flag2==true) { uncorrect30=true; GO=true;}
 	}
-		// First bay in the order. a2 stops it from counting twice, and c1 unlocks the second bay.
-		if(collision.gameObject.name == "parkingareab3" && !a2) {
+		// First bay in the order. scored1 stops it from counting twice, and c1 unlocks the second bay.
+		if(collision.gameObject.name == "parkingareab3" && !scored1) {
 		correct1= true ;
 		x=x+1;
-		a2=true ;
+		scored1=true ;
 		c1 = true;
 		}
 		
@@ -63,10 +63,10 @@ public class Correctlevel7 : MonoBehaviour {
 				if (uncorrect10 && flag1==true) { uncorrect20=true; }
 				if (uncorrect10 && uncorrect20 && flag2==true) { uncorrect30=true; GO=true;}
 			}
-			if(c1 && !a7 ) {
+			if(c1 && !scored2 ) {
 			correct2= true ;
 			x=x+1;
-			a7=true ;
+			scored2=true ;
 			c2 = true ;
 			}
 		}
@@ -76,10 +76,10 @@ public class Correctlevel7 : MonoBehaviour {
 				if (uncorrect10 && flag1==true) { uncorrect20=true; }
 				if (uncorrect10 && uncorrect20 && flag2==true) { uncorrect30=true; GO=true;}
 			}
-			if(c2 && !b4 ) {
+			if(c2 && !scored3 ) {
 			correct3= true ;
 			x=x+1;
-			b4=true ;
+			scored3=true ;
 			c3 = true ;
 			}
 		}
@@ -96,9 +96,9 @@ public class Correctlevel7 : MonoBehaviour {
 				if (uncorrect10 && flag1==true) { uncorrect20=true; }
 				if (uncorrect10 && uncorrect20 && flag2==true) { uncorrect30=true; GO=true;}
 			}
-			if(c3 && !b6) {
+			if(c3 && !scored4) {
 			correct4= true ; x=x+1;
-			b6 = true ;
+			scored4 = true ;
 			}
 		}
 	}

@@ -17,13 +17,13 @@ public class Correctlevel8 : MonoBehaviour {
 	public AudioClip correctsound;
 	public AudioClip uncorrectsound;
 	/// <summary>
-	/// a2, a7, b4 and b6 each latch one correct bay so that re-entering it never counts twice. c1
+	/// scored1 to scored4 each latch one correct bay so that re-entering it never counts twice. c1
 	/// to c3 unlock the next bay in the order.
 	/// </summary>
-	private bool a2 = false;
-	private bool a7 = false;
-	private bool b6 = false;
-	private bool b4 = false;
+	private bool scored1 = false;
+	private bool scored2 = false;
+	private bool scored4 = false;
+	private bool scored3 = false;
 	private bool c1 = false;
 	private bool c2 = false;
 	private bool c3 = false;
@@ -74,11 +74,11 @@ public class Correctlevel8 : MonoBehaviour {
 			if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 
 		}
 		// parkingareab6 is the first bay in the order and needs no earlier step.
-		if (collision.gameObject.name == "parkingareab6" && a2==false) 
+		if (collision.gameObject.name == "parkingareab6" && scored1==false) 
 		{	
 			correct1=true;
 			x++;
-			a2=true;
+			scored1=true;
 			c1=true;
 		}
 		if (collision.gameObject.name == "parkingareaa1") 
@@ -90,11 +90,11 @@ public class Correctlevel8 : MonoBehaviour {
 				if (uncorrect10 == true && flag1 ==true) uncorrect20=true;
 				if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 
 			}	
-			if (c1==true && a7 == false) 
+			if (c1==true && scored2 == false) 
 			{	
 				correct2=true;
 				x++;
-				a7=true;
+				scored2=true;
 				c2=true;
 			}
 		}
@@ -105,11 +105,11 @@ public class Correctlevel8 : MonoBehaviour {
 				if (uncorrect10 == true && flag1 ==true) uncorrect20=true;
 				if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 
 			}	
-			if (c2==true && b4 == false) 
+			if (c2==true && scored3 == false) 
 			{	
 				correct3=true;
 				x++;
-				b4=true;
+				scored3=true;
 				c3=true;
 			}
 		}
@@ -122,11 +122,11 @@ public class Correctlevel8 : MonoBehaviour {
 				uncorrect10=true;
 				if (uncorrect10 == true && flag1 ==true) uncorrect20=true;
 				if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 				}	
-			if (c3==true && b6 == false) 
+			if (c3==true && scored4 == false) 
 			{	
 				correct4=true;
 				x++;
-				b6=true;
+				scored4=true;
 			}
 		}
 	}

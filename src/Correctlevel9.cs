@@ -15,15 +15,14 @@ public class Correctlevel9 : MonoBehaviour {
 	public int x = 0;
 	public AudioClip correctsound;
 	public AudioClip uncorrectsound;
-	private bool a2 = false;
-	private bool a7 = false;
-	private bool b6 = false;
-	private bool b4 = false;
+	private bool scored1 = false;
+	private bool scored2 = false;
+	private bool scored4 = false;
+	private bool scored3 = false;
 	/// <summary>
-	/// b5 latches the fifth correct bay (parkingareab4); the latch names do not match the bay
-	/// names.
+	/// scored5 latches the fifth correct bay (parkingareab4).
 	/// </summary>
-	private bool b5 = false;
+	private bool scored5 = false;
 	private bool c1 = false;
 	private bool c2 = false;
 	private bool c3 = false;
@@ -73,11 +72,11 @@ public class Correctlevel9 : MonoBehaviour {
 			if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 
 		}
 		// parkingareab1 is the first bay in the order. Entering it again after that does nothing.
-		if (collision.gameObject.name == "parkingareab1" && a2==false) 
+		if (collision.gameObject.name == "parkingareab1" && scored1==false) 
 		{	
 			correct1=true;
 			x++;
-			a2=true;
+			scored1=true;
 			c1=true;
 		}
 		if (collision.gameObject.name == "parkingareaa6") 
@@ -87,11 +86,11 @@ public class Correctlevel9 : MonoBehaviour {
 				if (uncorrect10 == true && flag1 ==true) uncorrect20=true;
 				if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 
 			}	
-			if (c1==true && a7 == false) 
+			if (c1==true && scored2 == false) 
 			{	
 				correct2=true;
 				x++;
-				a7=true;
+				scored2=true;
 				c2=true;
 			}
 		}
@@ -102,11 +101,11 @@ public class Correctlevel9 : MonoBehaviour {
 				if (uncorrect10 == true && flag1 ==true) uncorrect20=true;
 				if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 
 			}	
-			if (c2==true && b4 == false) 
+			if (c2==true && scored3 == false) 
 			{	
 				correct3=true;
 				x++;
-				b4=true;
+				scored3=true;
 				c3=true;
 			}
 		}
@@ -116,11 +115,11 @@ public class Correctlevel9 : MonoBehaviour {
 				uncorrect10=true;
 				if (uncorrect10 == true && flag1 ==true) uncorrect20=true;
 				if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 				}	
-			if (c3==true && b6 == false) 
+			if (c3==true && scored4 == false) 
 			{	
 				correct4=true;
 				x++;
-				b6=true;
+				scored4=true;
 				c4=true;
 			}
 		}
@@ -132,11 +131,11 @@ public class Correctlevel9 : MonoBehaviour {
 				if (uncorrect10 == true && flag1 ==true) uncorrect20=true;
 				if (uncorrect10 == true && uncorrect20 == true && flag2 ==true) {uncorrect30=true;GO=true;} 
 			}
-			if (c4==true && b5 == false) 
+			if (c4==true && scored5 == false) 
 			{	
 				correct5=true;
 				x++;
-				b5=true;
+				scored5=true;
 			}
 		}
 		// This check comes after the bay checks, unlike in Correctlevel8. LastPark is a separate

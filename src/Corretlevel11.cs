@@ -18,14 +18,14 @@ public class Corretlevel11 : MonoBehaviour {
     public AudioClip correctsound;
     public AudioClip uncorrectsound;
     /// <summary>
-    /// The a2/a7/b6/b4/b5 bools only block re-counting a bay already scored; c1..c4 unlock the next
-    /// bay in the sequence.
+    /// The scored1..scored5 bools only block re-counting a bay already scored; c1..c4 unlock the
+    /// next bay in the sequence.
     /// </summary>
-    bool a2 = false;
-    bool a7 = false;
-    bool b6 = false;
-    bool b4 = false;
-    bool b5 = false;
+    bool scored1 = false;
+    bool scored2 = false;
+    bool scored4 = false;
+    bool scored3 = false;
+    bool scored5 = false;
     bool c1 = false;
     bool c2 = false;
     bool c3 = false;
@@ -110,15 +110,15 @@ public class Corretlevel11 : MonoBehaviour {
             
         }
  
-            // a7 is always the first bay, so it needs no unlock check; the a2 guard stops x from
-            // counting it twice.
+            // a7 is always the first bay, so it needs no unlock check; the scored1 guard stops x
+            // from counting it twice.
             if (collision.gameObject.name == "parkingareaa7")
             {
-                if (a2 == false)
+                if (scored1 == false)
                 {
                     correct1 = true;
                     x++;
-                    a2 = true;
+                    scored1 = true;
                     c1 = true;
                 
                 }
@@ -141,11 +141,11 @@ public class Corretlevel11 : MonoBehaviour {
             }
             if (c1 == true)
             {
-                if (a7 == false)
+                if (scored2 == false)
                 {
                     correct2 = true;
                     x++;
-                    a7 = true;
+                    scored2 = true;
                     c2 = true;                 
                 }
             }
@@ -167,11 +167,11 @@ public class Corretlevel11 : MonoBehaviour {
                 }
                 if (c2 == true)
                 {
-                    if (b4 == false)
+                    if (scored3 == false)
                     {
                         correct3 = true;
                         x++;
-                        b4 = true;
+                        scored3 = true;
                         c3 = true;
                 
                     }
@@ -193,11 +193,11 @@ public class Corretlevel11 : MonoBehaviour {
                 }
                 if (c3 == true)
                 {
-                    if (b6 == false)
+                    if (scored4 == false)
                     {
                         correct4 = true;
                         x++;
-                        b6 = true;
+                        scored4 = true;
                         c4 = true;
              
                     }
@@ -218,11 +218,11 @@ public class Corretlevel11 : MonoBehaviour {
                 }
                 if (c4 == true)
                 {
-                    if (b5 == false)
+                    if (scored5 == false)
                     {
                         correct5 = true;
                         x++;
-                        b5 = true;
+                        scored5 = true;
                     }
                 }
             }

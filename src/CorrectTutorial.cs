@@ -35,8 +35,7 @@ public class CorrectTutorial : MonoBehaviour
  
  public void  OnGUI (){
 	
-	bool flag = true;
-             if(correct1 == flag){
+             if(correct1 == true){
 				 GUI.Label(new Rect(0,0,Screen.width /6,Screen.height / 8),textureToDisplay);
 					// OnGUI runs several times per frame, so the v counters let each sound play
 					// only once.
@@ -45,14 +44,14 @@ public class CorrectTutorial : MonoBehaviour
 					v4++;
 					}
 			 }
-             if(correct2 == flag){
+             if(correct2 == true){
 				 GUI.Label(new Rect(40,0,Screen.width /6,Screen.height / 8),textureToDisplay);
 					if(v5<1){
 					audio.PlayOneShot(correctsound);
 					v5++;
 					}
 			 }
-			if(succes == flag){
+			if(succes == true){
 					if(v6<1){
 					audio.PlayOneShot(win);
 					v6++;
@@ -80,9 +79,8 @@ public class CorrectTutorial : MonoBehaviour
 }
  
  public void  Update (){
- bool flag = true;
 	// Star runs every frame once succes is set, writing the same profile values again each time.
-	if(succes==flag){		
+	if(succes==true){		
 	Star(); 
 	}
 }

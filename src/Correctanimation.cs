@@ -158,31 +158,30 @@ public void   OnTriggerEnter ( Collider collision  ){
 }
 		
  public void  OnGUI () {
-	 bool flag = true;
 	 	 // The ticks are offset by 5% of the screen width each, and the crosses continue from 20%,
 	 	 // so the marks line up in a row.
-	 	 if(correct1 == flag){
+	 	 if(correct1 == true){
 			 GUI.Label(new Rect(Screen.width * 0,0,Screen.width /6,Screen.height / 6),textureToDisplay);
 				if(v2<1){
 				audio.PlayOneShot(correctsound);
 				v2++;
 				}
 		 }
-         if(correct2 == flag){
+         if(correct2 == true){
 			 	    GUI.Label(new Rect(Screen.width*0.05f,0,Screen.width /6,Screen.height /6),textureToDisplay);
 					if(v3<1){
 					audio.PlayOneShot(correctsound);
 					v3++;
 					}
 		 }
-		 if(correct3 == flag){
+		 if(correct3 == true){
 			  GUI.Label(new Rect(Screen.width*0.1f,0,Screen.width /6,Screen.height /6),textureToDisplay);  
 				if(v4<1){
 				audio.PlayOneShot(correctsound);
 				v4++;
 				}
 		 }
-		 if(correct4 == flag){
+		 if(correct4 == true){
 			  GUI.Label(new Rect(Screen.width*0.15f,0,Screen.width /6,Screen.height /6),textureToDisplay);  
 				// A success banner appears after the fourth correct bay, but nothing here ends
 				// play or stops further crosses.
@@ -192,21 +191,21 @@ public void   OnTriggerEnter ( Collider collision  ){
 				v5++;
 				}
 		 }
-		 if(uncorrect10 == flag){
+		 if(uncorrect10 == true){
 				GUI.Label(new Rect(Screen.width*0.2f,0,Screen.width /6,Screen.height /6),uncorrect2);
 					if(v6<1){
 					audio.PlayOneShot(uncorrectsound);
 					v6++;
 					}
 		 }
-		 if(uncorrect20 == flag){
+		 if(uncorrect20 == true){
 				GUI.Label(new Rect(Screen.width*0.25f,0,Screen.width /6,Screen.height /6),uncorrect2);
 				if(v7<1){
 				audio.PlayOneShot(uncorrectsound);
 				v7++;
 				}
 		 }
-		 if(uncorrect30 == flag){
+		 if(uncorrect30 == true){
 				GUI.Label(new Rect(Screen.width*0.3f,0,Screen.width /6,Screen.height /6),uncorrect2);
 				if(v8<1){
 				audio.PlayOneShot(uncorrectsound);
@@ -215,7 +214,7 @@ public void   OnTriggerEnter ( Collider collision  ){
 		}
 		// GO is set together with the third cross; it only draws the game-over image, and input is
 		// not blocked.
-		if(GO == flag){
+		if(GO == true){
 			                    GUI.DrawTexture(new Rect(Screen.width / 3, Screen.height / 3, Screen.width /2, Screen.height /6), GameOver);
 			}
     }

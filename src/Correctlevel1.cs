@@ -166,8 +166,7 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void OnGUI()
 	{ 
-		bool y = true;
-		if(correct1 == y)
+		if(correct1 == true)
 		{
 			// Ticks sit side by side, each shifted by 5% of screen width, in step order.
 			GUI.Label(new Rect(Screen.width * 0, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
@@ -177,7 +176,7 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 			v2 += 1;
 			}
 		}
-		if(correct2 == y)
+		if(correct2 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.05f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 			if(v3 < 1)
@@ -186,7 +185,7 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 			v3 += 1;
 			}
 		}
-		if(correct3 == y)
+		if(correct3 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.1f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 			if(v4 < 1)
@@ -195,13 +194,13 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 			v4 += 1;
 			}
 		}
-		if(correct4 == y)
+		if(correct4 == true)
 		{
 			
 		}
 		
 		
-		if(uncorrect10 == y)
+		if(uncorrect10 == true)
 		{
 			// Crosses continue the same row after the tick slots, at 20%, 25% and 30% of screen
 			// width.
@@ -218,7 +217,7 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 		}
 	
 		
-		if(uncorrect20 == y)
+		if(uncorrect20 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.25f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
 			if(v7 < 1)
@@ -230,7 +229,7 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 			
 		}
 
-		if(uncorrect30 == y)
+		if(uncorrect30 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.3f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
 			if(v8 < 1)
@@ -240,7 +239,7 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 			v8 += 1;
 			}
 		}
-		if(GO == y)
+		if(GO == true)
 		{
 			SoundLose();
 			// Freezing time stops physics, so no further triggers fire while the menu is shown.
@@ -260,7 +259,7 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 			}
 		}
 
-			if(succes == y)
+			if(succes == true)
 			{
 				Soundwin();
 				Time.timeScale = 0;
@@ -309,15 +308,14 @@ public class Correctlevel1 : UnityEngine.MonoBehaviour {
 	/// frame.
 	/// </summary>
 	public virtual void Update(){
-		bool y = true;
-		if(succes == y)
+		if(succes == true)
 		{
 			
 			
 		Star();
 			
 		}
-		if(uncorrect30 == y)
+		if(uncorrect30 == true)
 		{
 			// After the third mistake, star1 is held at 0 on every frame.
 			star1 = 0;

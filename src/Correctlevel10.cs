@@ -233,8 +233,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 	
 	public virtual void OnGUI()
 	{ 
-		bool y = true;
-		if(correct1 == y)
+		if(correct1 == true)
 		{
 			// Five tick slots at 0%, 5%, 10%, 15% and 20% of screen width.
 			GUI.Label(new Rect(Screen.width * 0, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
@@ -244,7 +243,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			v2 += 1;
 			}
 		}
-		if(correct2 == y)
+		if(correct2 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.05f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 			if(v3 < 1)
@@ -253,7 +252,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			v3 += 1;
 			}
 		}
-		if(correct3 == y)
+		if(correct3 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.1f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 			if(v4 < 1)
@@ -262,7 +261,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			v4 += 1;
 			}
 		}
-		if(correct4 == y)
+		if(correct4 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.15f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 			if(v5 < 1)
@@ -271,7 +270,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			v5 += 1;
 			}
 		}
-		if(correct5 == y)
+		if(correct5 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.2f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 			// v9 guards step 5's sound. v6 to v8 are already used by the mistake crosses.
@@ -283,7 +282,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 		}
 		
 		
-		if(uncorrect10 == y)
+		if(uncorrect10 == true)
 		{
 			// Crosses start at 25% of screen width, after the five ticks.
 			GUI.Label(new Rect(Screen.width * 0.25f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
@@ -296,7 +295,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 		}
 	
 		
-		if(uncorrect20 == y)
+		if(uncorrect20 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.3f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
 			if(v7 < 1)
@@ -307,7 +306,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			}
 		}
 
-		if(uncorrect30 == y)
+		if(uncorrect30 == true)
 		{
 			GUI.Label(new Rect(Screen.width * 0.35f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
 			if(v8 < 1)
@@ -317,7 +316,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 			v8 += 1;
 			}
 		}
-		if(GO == y)
+		if(GO == true)
 		{
 			SoundLose();
 			// Freezing time stops physics, so no further triggers fire while the menu is shown.
@@ -340,7 +339,7 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 		
 		
 		
-		if(succes == y)
+		if(succes == true)
 			{
 				Soundwin();
 				Time.timeScale = 0;
@@ -385,16 +384,15 @@ public class Correctlevel10 : UnityEngine.MonoBehaviour {
 	}
 	
 	public virtual void Update(){
-		bool y = true;
 		// Star() is called every frame while succes is true, so the same flags are written again
 		// each frame.
-		if(succes == y)
+		if(succes == true)
 		{
 			
 		Star();
 			
 		}
-		if(uncorrect30 == y)
+		if(uncorrect30 == true)
 		{
 			// After the third mistake, star1 is held at 0 on every frame.
 			star1 = 0;

@@ -219,9 +219,8 @@ public class Correctlevel2 : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        var y = true;
 
-        if (correct1 == y)    {
+        if (correct1 == true)    {
 
             GUI.Label(new Rect(Screen.width * 0, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 
@@ -235,7 +234,7 @@ public class Correctlevel2 : MonoBehaviour
 
         }
 
-        if (correct2 == y)       {
+        if (correct2 == true)       {
 
             GUI.Label(new Rect(Screen.width * 0.05f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 
@@ -249,7 +248,7 @@ public class Correctlevel2 : MonoBehaviour
 
         }
 
-        if (correct3 == y)      {
+        if (correct3 == true)      {
 
             GUI.Label(new Rect(Screen.width * 0.1f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
 
@@ -262,13 +261,13 @@ public class Correctlevel2 : MonoBehaviour
             }
         }
 
-        if (correct4 == y) {
+        if (correct4 == true) {
 
 
 
         }
 
-        if (uncorrect10 == y)
+        if (uncorrect10 == true)
         {
 
             // Each mistake mark sits at a fixed slot to the right of the correct marks: 0.2, 0.25
@@ -291,7 +290,7 @@ public class Correctlevel2 : MonoBehaviour
 
         
 
-        if(uncorrect20 == y)   {
+        if(uncorrect20 == true)   {
 
             GUI.Label(new Rect(Screen.width * 0.25f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
 
@@ -310,7 +309,7 @@ public class Correctlevel2 : MonoBehaviour
 
 
 
-        if (uncorrect30 == y)  {
+        if (uncorrect30 == true)  {
 
             GUI.Label(new Rect(Screen.width * 0.3f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
 
@@ -327,7 +326,7 @@ public class Correctlevel2 : MonoBehaviour
         }
 
 
-        if (GO == y)
+        if (GO == true)
         {
             SoundLose();
 
@@ -351,7 +350,7 @@ public class Correctlevel2 : MonoBehaviour
 					MadLevelManager.MadLevel.LoadLevelByName("Main Menu");
         }
 
-        if (succes == y)
+        if (succes == true)
         {
             Soundwin();
 
@@ -402,15 +401,14 @@ public class Correctlevel2 : MonoBehaviour
     public virtual void Update()
     {
 
-        var y = true;
 
         // Star runs every frame while succes is set. It writes the same values each time.
-        if (succes == y)
+        if (succes == true)
             Star();
 
 
         // After a third mistake, the mistake count is forced back to 0.
-        if (uncorrect30 == y)
+        if (uncorrect30 == true)
             star1 = 0;
 
 

@@ -219,9 +219,8 @@ public class Correctlevel3 : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        var y = true;
 
-        if (correct1 == y)
+        if (correct1 == true)
         {
 
             // Correct marks step across the top left, at 0, 0.05 and 0.1 of the screen width.
@@ -238,7 +237,7 @@ public class Correctlevel3 : MonoBehaviour
 
         }
 
-        if (correct2 == y)
+        if (correct2 == true)
         {
 
             GUI.Label(new Rect(Screen.width * 0.05f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
@@ -254,7 +253,7 @@ public class Correctlevel3 : MonoBehaviour
 
         }
 
-        if (correct3 == y)
+        if (correct3 == true)
         {
 
             GUI.Label(new Rect(Screen.width * 0.1f, 0, Screen.width / 6, Screen.height / 6), textureToDisplay);
@@ -269,14 +268,14 @@ public class Correctlevel3 : MonoBehaviour
             }
         }
 
-        if (correct4 == y)
+        if (correct4 == true)
         {
 
 
 
         }
 
-        if (uncorrect10 == y)
+        if (uncorrect10 == true)
         {
 
             GUI.Label(new Rect(Screen.width * 0.2f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
@@ -297,7 +296,7 @@ public class Correctlevel3 : MonoBehaviour
 
 
 
-        if (uncorrect20 == y)
+        if (uncorrect20 == true)
         {
 
             GUI.Label(new Rect(Screen.width * 0.25f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
@@ -318,7 +317,7 @@ public class Correctlevel3 : MonoBehaviour
 
 
 
-        if (uncorrect30 == y)
+        if (uncorrect30 == true)
         {
 
             GUI.Label(new Rect(Screen.width * 0.3f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
@@ -337,7 +336,7 @@ public class Correctlevel3 : MonoBehaviour
         }
 
 
-        if (GO == y)
+        if (GO == true)
         {
             SoundLose();
 
@@ -365,7 +364,7 @@ public class Correctlevel3 : MonoBehaviour
 					MadLevelManager.MadLevel.LoadLevelByName("Main Menu");
         }
 
-        if (succes == y)
+        if (succes == true)
         {
             Soundwin();
 
@@ -415,15 +414,14 @@ public class Correctlevel3 : MonoBehaviour
     public virtual void Update()
     {
 
-        var y = true;
 
         // While succes stays set, Star is called every frame and rewrites the same values.
-        if (succes == y)
+        if (succes == true)
             Star();
 
 
         // Once the third mistake is registered, star1 is forced back to 0.
-        if (uncorrect30 == y)
+        if (uncorrect30 == true)
             star1 = 0;
 
 

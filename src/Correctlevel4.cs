@@ -234,10 +234,9 @@ public class Correctlevel4 : MonoBehaviour {
 	{	
 		// OnGUI runs several times per frame, so each sound and star penalty below is guarded by
 		// its own counter that is only ever raised to 1.
-		var y = true ;
 		
 		
-				if(correct1 == y ){
+				if(correct1 == true ){
 				// Ticks are placed side by side at 0, 5% and 10% of screen width.
 				GUI.Label ( new Rect  ( Screen.width  * 0 , 0 , Screen.width / 6 , Screen.height / 6) , textureToDisplay);
 				if ( v2 < 1){
@@ -249,7 +248,7 @@ public class Correctlevel4 : MonoBehaviour {
 		
 				}
 		
-				if(correct2 == y )
+				if(correct2 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.05f , 0 , Screen.width / 6 , Screen.height / 6) , textureToDisplay);
 			if ( v3 < 1){
@@ -261,7 +260,7 @@ public class Correctlevel4 : MonoBehaviour {
 			
 		}
 		
-				if ( correct3 == y )
+				if ( correct3 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.1f , 0 , Screen.width / 6 , Screen.height / 6) , textureToDisplay);
 			if ( v4 < 1){
@@ -275,12 +274,12 @@ public class Correctlevel4 : MonoBehaviour {
 		
 				// This level has no fourth correct bay, so correct4 is never set and this branch
 				// stays empty.
-				if ( correct4 == y )
+				if ( correct4 == true )
 		{
 			
 		}
 		
-				if( uncorrect10 == y )
+				if( uncorrect10 == true )
 		{
 			// Each mistake level adds one to star1 and plays its sound once; crosses appear at
 			// 20%, 25% and 30% of screen width.
@@ -295,7 +294,7 @@ public class Correctlevel4 : MonoBehaviour {
 			
 		}
 		
-		if( uncorrect20 == y )
+		if( uncorrect20 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.25f, 0 , Screen.width / 6 , Screen.height / 6) , uncorrect2);
 			if ( v7 < 1){
@@ -308,7 +307,7 @@ public class Correctlevel4 : MonoBehaviour {
 			
 		}
 		
-		if( uncorrect30 == y )
+		if( uncorrect30 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.3f, 0 , Screen.width / 6 , Screen.height / 6) ,  uncorrect2);
 			if ( v8 < 1){
@@ -323,7 +322,7 @@ public class Correctlevel4 : MonoBehaviour {
 			
 			
 			
-			if ( GO == y )
+			if ( GO == true )
 		{
 			
 			SoundLose();
@@ -344,7 +343,7 @@ public class Correctlevel4 : MonoBehaviour {
 		
 		}
 		
-			if ( succes == y )
+			if ( succes == true )
 		{
 			
 			Soundwin();
@@ -409,13 +408,12 @@ public class Correctlevel4 : MonoBehaviour {
 	/// values.
 	/// </summary>
 	public virtual void  Update (){
-		var y = true ;
 		
-		if ( succes == y )
+		if ( succes == true )
 			Star();
 		// After the third mistake star1 would be 3; it is reset to 0 here, but GO ends the level,
 		// so Star is not reached through succes by that route.
-		if (uncorrect30 == y)
+		if (uncorrect30 == true)
 			star1 = 0 ;
 		
 		

@@ -253,10 +253,9 @@ public class Correctlevel5 : MonoBehaviour {
 	{	
 		// OnGUI can run several times per frame; the v counters make each tick sound and star
 		// penalty happen only once.
-		var y = true ;
 		
 		
-		if(correct1 == y ){
+		if(correct1 == true ){
 			GUI.Label ( new Rect  ( Screen.width  * 0 , 0 , Screen.width / 6 , Screen.height / 6) , textureToDisplay);
 			if ( v2 < 1){
 				audio.PlayOneShot(correctsound);
@@ -267,7 +266,7 @@ public class Correctlevel5 : MonoBehaviour {
 			
 		}
 		
-		if(correct2 == y )
+		if(correct2 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.05f , 0 , Screen.width / 6 , Screen.height / 6) , textureToDisplay);
 			if ( v3 < 1){
@@ -279,7 +278,7 @@ public class Correctlevel5 : MonoBehaviour {
 			
 		}
 		
-		if ( correct3 == y )
+		if ( correct3 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.1f , 0 , Screen.width / 6 , Screen.height / 6) , textureToDisplay);
 			if ( v4 < 1){
@@ -291,7 +290,7 @@ public class Correctlevel5 : MonoBehaviour {
 			
 		}
 		
-		if ( correct4 == y )
+		if ( correct4 == true )
 		{
 			// The fourth tick sits at 15% of screen width, between the correct ticks and the
 			// crosses starting at 20%.
@@ -305,7 +304,7 @@ public class Correctlevel5 : MonoBehaviour {
 			
 		}
 		
-		if( uncorrect10 == y )
+		if( uncorrect10 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.2f, 0 , Screen.width / 6 , Screen.height / 6) , uncorrect2);
 			if ( v6 < 1){
@@ -320,7 +319,7 @@ public class Correctlevel5 : MonoBehaviour {
 			
 		}
 		
-		if( uncorrect20 == y )
+		if( uncorrect20 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.25f, 0 , Screen.width / 6 , Screen.height / 6) , uncorrect2);
 			if ( v7 < 1){
@@ -333,7 +332,7 @@ public class Correctlevel5 : MonoBehaviour {
 			
 		}
 		
-		if( uncorrect30 == y )
+		if( uncorrect30 == true )
 		{
 			GUI.Label ( new Rect  ( Screen.width * 0.3f, 0 , Screen.width / 6 , Screen.height / 6) ,  uncorrect2);
 			if ( v8 < 1){
@@ -348,7 +347,7 @@ public class Correctlevel5 : MonoBehaviour {
 		
 		
 		
-		if ( GO == y )
+		if ( GO == true )
 		{
 			
 			SoundLose();
@@ -367,7 +366,7 @@ public class Correctlevel5 : MonoBehaviour {
 			
 		}
 		
-		if ( succes == y )
+		if ( succes == true )
 		{
 			
 			Soundwin();
@@ -430,13 +429,12 @@ public class Correctlevel5 : MonoBehaviour {
 	/// While succes stays true, Star writes the profile again on every frame.
 	/// </summary>
 	public virtual void  Update (){
-		var y = true ;
 		
-		if ( succes == y )
+		if ( succes == true )
 			Star();
 		// The third mistake zeroes star1; GO then ends the level, so succes is not reached that
 		// way.
-		if (uncorrect30 == y)
+		if (uncorrect30 == true)
 			star1 = 0 ;
 		
 		

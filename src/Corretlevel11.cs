@@ -275,11 +275,10 @@ public class Corretlevel11 : MonoBehaviour {
 
     void OnGUI()
     {
-        bool ok = true;
         // Each correct bay adds a tick, shifted right by 0.05 of the screen width, e.g. slots at
         // 0, 0.05 ... 0.2 for the five bays. The v counters play the correct sound only once per
         // bay, since OnGUI runs several times per frame.
-        if (correct1 == ok)
+        if (correct1 == true)
         {
 
 
@@ -292,7 +291,7 @@ public class Corretlevel11 : MonoBehaviour {
                
             }
         }
-        if (correct2 == ok)
+        if (correct2 == true)
         {
 
 
@@ -305,7 +304,7 @@ public class Corretlevel11 : MonoBehaviour {
                
             }
         }
-        if (correct3 == ok)
+        if (correct3 == true)
         {
 
 
@@ -318,7 +317,7 @@ public class Corretlevel11 : MonoBehaviour {
             }
             
         }
-        if (correct4 == ok)
+        if (correct4 == true)
         {
 
 
@@ -331,7 +330,7 @@ public class Corretlevel11 : MonoBehaviour {
             }
 
         }
-        if (correct5 == ok)
+        if (correct5 == true)
         {
 
 
@@ -346,7 +345,7 @@ public class Corretlevel11 : MonoBehaviour {
         }
         // Mistake marks go on from 0.25 of the width. Each one adds 1 to star1 just once, so star1
         // ends at 0..3.
-        if (uncorrect10 == ok)
+        if (uncorrect10 == true)
         {
             GUI.Label(new Rect(Screen.width * 0.25f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
 
@@ -358,7 +357,7 @@ public class Corretlevel11 : MonoBehaviour {
             }
             
         }
-        if (uncorrect20 == ok)
+        if (uncorrect20 == true)
         {
             GUI.Label(new Rect(Screen.width * 0.3f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
             if (v7 < 1)
@@ -368,7 +367,7 @@ public class Corretlevel11 : MonoBehaviour {
                 v7++;
             }
         }
-        if (uncorrect30 == ok)
+        if (uncorrect30 == true)
         {
             GUI.Label(new Rect(Screen.width * 0.35f, 0, Screen.width / 6, Screen.height / 6), uncorrect2);
             if (v8 < 1)
@@ -381,7 +380,7 @@ public class Corretlevel11 : MonoBehaviour {
 
         // Setting timeScale to 0 freezes physics and timed play, but OnGUI keeps running, so the
         // buttons still work.
-        if (GO == ok)
+        if (GO == true)
         {
             SoundLose();
             Time.timeScale = 0;
@@ -403,7 +402,7 @@ public class Corretlevel11 : MonoBehaviour {
             }
         }
 
-        if (succes == ok)
+        if (succes == true)
         {
             Soundwin();
             Time.timeScale = 0;
@@ -457,13 +456,12 @@ public class Corretlevel11 : MonoBehaviour {
     /// </summary>
     void Update()
     {
-        bool ok = true;
-        if (succes == ok)
+        if (succes == true)
         {
             Star();
         }
 
-        if (uncorrect30 == ok)
+        if (uncorrect30 == true)
         {
             star1 = 0;
         }

@@ -125,8 +125,7 @@ public class Countdown3 : MonoBehaviour {
     void OnGUI()
     {
 
-        bool ok=true;
-        if (GO == ok){
+        if (GO == true){
             GUI.DrawTexture(new Rect(Screen.width / 8, Screen.height / 5, Screen.width / 1.2f, Screen.height / 3), GameOver);
             GUI.DrawTexture(new Rect(Screen.width / 1.5f, Screen.height / 1.9f, Screen.width / 6, Screen.height / 6), Again);
             GUI.DrawTexture(new Rect(Screen.width / 3.3f, Screen.height / 2, Screen.width / 2.2f, Screen.height / 4), Back);

@@ -82,14 +82,13 @@ public class main : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI () {
-		bool bosGeri = true;
 	GUI.DrawTexture(new Rect((Screen.width/1.16f),(Screen.height/2),(Screen.width/4),(Screen.height/6)),Geri4);
 	GUI.backgroundColor = Color.clear;               
 				// Each tap flips geri2 and shows Geri3 when it is true and Geri when it is false.
 				if(GUI.Button(new Rect((Screen.width/1.16f),(Screen.height/2),(Screen.width/4),(Screen.height/8)), string.Empty)){
 
 
-				if ( geri2 ==bosGeri){
+				if ( geri2 ==true){
 				geri2 = false;
 				Geri4 = Geri;}
 				else {

@@ -51,21 +51,16 @@ public class LeftandRight : MonoBehaviour {
 		
 		
 		
-		float whellFL;
-		Vector3 localAngle;
-		localAngle = whellFLTrans.localEulerAngles;
+		Vector3 localAngle = whellFLTrans.localEulerAngles;
 		
 		// Mesh yaw is the collider steer angle minus the mesh's current z tilt. For example, steer
 		// 30 with z 0 gives y 30.
-		whellFL=FrontLeftWhell.steerAngle - whellFLTrans.localEulerAngles.z ;
-		localAngle.y = whellFL; 
+		localAngle.y = FrontLeftWhell.steerAngle - whellFLTrans.localEulerAngles.z ;
 		whellFLTrans.localEulerAngles = localAngle;
 		
 		
-		float whellFR;
-		whellFR=FrontRightWhell.steerAngle - whellFRTrans.localEulerAngles.z ;
 		localAngle = whellFRTrans.localEulerAngles;
-		localAngle.y = whellFR; 
+		localAngle.y = FrontRightWhell.steerAngle - whellFRTrans.localEulerAngles.z ;
 		whellFRTrans.localEulerAngles = localAngle;
 		
 	}

@@ -125,19 +125,14 @@ public class wheelrotation : MonoBehaviour {
 		FrontRightWhell.steerAngle=direksiyonEgim/6;
 		
 		
-		float whellFL;
-		Vector3 localAngle;
-		localAngle = whellFLTrans.localEulerAngles;
+		Vector3 localAngle = whellFLTrans.localEulerAngles;
 		
-		whellFL=FrontLeftWhell.steerAngle - whellFLTrans.localEulerAngles.z ;
-		localAngle.y = whellFL; 
+		localAngle.y = FrontLeftWhell.steerAngle - whellFLTrans.localEulerAngles.z ;
 		whellFLTrans.localEulerAngles = localAngle;
 		
 		
-		float whellFR;
-		whellFR=FrontRightWhell.steerAngle - whellFRTrans.localEulerAngles.z ;
 		localAngle = whellFRTrans.localEulerAngles;
-		localAngle.y = whellFR; 
+		localAngle.y = FrontRightWhell.steerAngle - whellFRTrans.localEulerAngles.z ;
 		whellFRTrans.localEulerAngles = localAngle;
 		
 }
